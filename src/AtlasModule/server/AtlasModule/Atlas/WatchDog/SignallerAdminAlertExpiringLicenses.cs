@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace CALBEREL.Atlas.Signaller
+{
+	class SignallerAdminAlertExpiringLicenses : SignallerBase
+	{
+		private readonly SignalOncePerDay _signalOncePerDay;
+
+		public SignallerAdminAlertExpiringLicenses()
+		{
+			_signalOncePerDay = new SignalOncePerDay();
+		}
+
+		public override SignallerKind SignallerKind
+		{
+			get { return SignallerKind.AdminAlertExpiringLicenses; }
+		}
+
+		public override void Signal()
+		{
+			if (_signalOncePerDay.SignalledToday())
+				return;
+
+			EMailServices.SendEMail("AdminAlertExpiringLicenses", Message());
+			LoggingServices.Instance.LOG_ERROR((ATLogEventType)(int)EMailJobChecker.JobValidityCheckResult.LogAndMailType, "SignallerAdminAlertExpiringLicenses.Signal", GetConcatenedMessages());
+			LoggingServices.WriteToChangeLog(LoggingServices.ChangeLogActions.ExpiringLicense, ResX.Ids_LogChangeLogExpiringLicense);
+			_signalOncePerDay.Signalled();
+		}
+
+		private Dictionary<string, string> Message()
+		{
+			return new Dictionary<string, string> { { "[XP_EXPIRING_LICENSES]", AddLineBreaksBetweenMessages(GetData().Where(ExpiringLicense)) } };
+		}
+
+		private bool ExpiringLicense(WatchDog.WatchDogData data)
+		{
+			return data.Signaller == SignallerKind.AdminAlertExpiringLicenses;
+		}
+
+		private static string AddLineBreaksBetweenMessages(IEnumerable<WatchDog.WatchDogData> items)
+		{
+			string msg = string.Empty;
+
+			items.ForEach(
+				item =>
+				{
+					if (msg.Length > 0)
+					{
+						msg += "<br/><br/>";
+					}
+					msg += item.Message;
+				});
+
+			return msg;
+		}
+	}
+}

@@ -1,0 +1,7 @@
+using CALBEREL.Atlas.Satellite;
+
+namespace CALBEREL.Atlas.WatchDog {
+    interface ISatelliteManagerProvider {
+        ISatelliteManager GetSatelliteManager ();
+    }
+}

@@ -1,0 +1,5 @@
+namespace CALBEREL.Atlas.WatchDog {
+    interface IWatchDogSqlServerMemorySize : IWatchDog {
+        ATOperationResult<CheckResult> CheckLimitUnderRun (long minRequiredFreeMb);
+    }
+}

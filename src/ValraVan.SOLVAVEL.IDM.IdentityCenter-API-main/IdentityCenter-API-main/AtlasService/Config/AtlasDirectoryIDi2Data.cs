@@ -1,0 +1,24 @@
+using CALBEREL.AtlasEntity;
+using System.Collections;
+using System.DirectoryServices;
+using System.Diagnostics.CodeAnalysis;
+using System.Data.SqlClient;
+
+namespace CALBEREL.Atlas
+{
+	using OCHASH				= Hashtable;                          //%HASH
+
+//======================================================================
+// Config classes for the IDi2Data
+   
+   /// <summary>
+   /// Called at table initialize.
+   /// With moveEntries the old entries will be moved into a new record
+   /// Used by templates
+   /// </summary>
+   /// <param name="moveEntries"></param>
+   delegate void initializeAtTableReset( bool moveEntries);
+   
+   
+   
+}

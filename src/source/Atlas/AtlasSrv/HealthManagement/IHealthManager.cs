@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace CALBEREL.Atlas.HealthManagement {
+    public interface IHealthManager : IATHealthManager {
+        void Start ();
+
+        void CleanUp (List<System.Tuple<ATHealthResourceKind, string>> resourceNamesToResourceTypes);
+
+        void Stop ();
+
+        int MinFreeMbSafeMode { get; }
+
+        int MinFreeMbUnscheduledCleanUp { get; }
+
+        bool IsCheckVirtualLogFilesActivated { get; }
+
+        bool IsSafeMode { get; set; }
+    }
+}
