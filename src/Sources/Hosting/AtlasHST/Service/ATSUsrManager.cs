@@ -1,10 +1,5 @@
 using System.Data;
 using System.ServiceModel;
-using AtlasContainer;
-using AtlasRole;
-using AtlasSrv.Mail;
-using AtlasTeamDesk;
-using Domino;
 using CALBEREL.Atlas.Resource;
 
 namespace CALBEREL.Atlas {

@@ -1,0 +1,21 @@
+-- Schema of the Atlas module, applied by ATModuleInfo.Init while the stored version is below SetupIdCurrent.
+
+CREATE TABLE Visualization_ActionLogging (
+  Id uniqueidentifier NOT NULL PRIMARY KEY,
+  Created datetime NOT NULL,
+  ActionId nvarchar(100) NOT NULL,
+  AdminInfo nvarchar(255) NOT NULL,
+  Description nvarchar(max) NOT NULL,
+  Source nvarchar(255) NOT NULL,
+  Target nvarchar(255) NOT NULL,
+  IsAdmin bit NOT NULL
+);
+
+-- Issue 4: users and mail
+
+-- Issue 6: health manager
+
+-- Issue 7: Graph
+
+-- Issue 8: start
+

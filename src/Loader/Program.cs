@@ -1,0 +1,13 @@
+namespace CALBEREL.Atlas.Loader
+{
+  /// <summary>
+  /// The server's start: registers the modules and runs them until the server shuts down.
+  /// </summary>
+  internal static class Program
+  {
+    private static int Main()
+    {
+      return ATLoaderServices.Run();
+    }
+  }
+}
