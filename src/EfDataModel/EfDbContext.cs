@@ -10,7 +10,7 @@ namespace CALBEREL.Atlas.EfDataModel
   {
     static EfDbContext()
     {
-      Database.SetInitializer<EfDbContext>(null);
+      System.Data.Entity.Database.SetInitializer<EfDbContext>(null);
     }
 
     private EfDbContext(ATDataConnection a_connection)

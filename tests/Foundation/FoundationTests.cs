@@ -29,12 +29,12 @@ namespace AtlasSrv.Tests.Foundation
       TestEnvironment.WriteConfig("<Log file=\"foundation.log\" level=\"Information\"/>");
       File.Delete(ATLogManager.LogFilePath);
 
-      LoggingServices.Instance.LOG_INFO(ATLogEventType.Info, "Test", ResX.Ids_IndexReorganizationFinishedObj("Main"));
+      LoggingServices.Instance.LOG_INFO(ATLogEventType.Info, "Test", ResX.Ids_IndexReorganizationFinishedObj("01:02"));
       LoggingServices.Instance.LOG_DEBUGHIGH("Test", "not written at level Information");
 
       string[] lines = File.ReadAllLines(ATLogManager.LogFilePath);
       Assert.Single(lines);
-      Assert.Contains("Index reorganization of database 'Main' finished.", lines[0]);
+      Assert.Contains("Index reorganization finished after 01:02.", lines[0]);
       Assert.Equal("Atlas", ResX.Ids_ModuleName);
     }
 

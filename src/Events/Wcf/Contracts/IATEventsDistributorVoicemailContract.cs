@@ -1,0 +1,9 @@
+namespace CALBEREL.Atlas.Events.Wcf.Contracts
+{
+  /// <summary>
+  /// WCF contract of the voicemail events distributor.
+  /// </summary>
+  public interface IATEventsDistributorVoicemailContract
+  {
+  }
+}

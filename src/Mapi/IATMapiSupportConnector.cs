@@ -1,0 +1,9 @@
+namespace CALBEREL.Atlas.Mapi
+{
+  /// <summary>
+  /// Contract of the MAPI support connector.
+  /// </summary>
+  public interface IATMapiSupportConnector
+  {
+  }
+}
