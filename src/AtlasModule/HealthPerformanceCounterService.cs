@@ -389,6 +389,11 @@ namespace CALBEREL.Atlas
 
         public static void SetupCategory()
         {
+            if (!PerformanceCounterCategory.Exists(HealthPerformanceCounterSetup.PerfCounter.Category))
+            {
+                PerformanceCounterCategory.Create(HealthPerformanceCounterSetup.PerfCounter.Category, HealthPerformanceCounterSetup.PerfCounter.CategoryHelp,
+                    PerformanceCounterCategoryType.SingleInstance, HealthPerformanceCounterSetup.GetCounterCreationDataCollection());
+            }
         }
 
         #endregion

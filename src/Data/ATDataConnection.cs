@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using CALBEREL.Atlas.HealthManagement;
 
 namespace CALBEREL.Atlas.Data
 {
@@ -17,7 +18,8 @@ namespace CALBEREL.Atlas.Data
     public SqlConnection SqlConnection { get; private set; }
 
     /// <summary>
-    /// Starts a data-base call: opens the connection when asked. Dispose the result when the call is done.
+    /// Starts a data-base call: opens the connection when asked and counts the call as pending on the health manager.
+    /// Dispose the result when the call is done.
     /// </summary>
     public IDisposable StartDataAccess(bool a_open)
     {
@@ -25,7 +27,12 @@ namespace CALBEREL.Atlas.Data
       {
         SqlConnection.Open();
       }
-      return new DataAccess();
+      IATHealthManager healthManager = ATHealthManagementServices.GetHealthManager();
+      if (healthManager != null)
+      {
+        healthManager.IncrementPendingDataBaseCalls();
+      }
+      return new DataAccess(healthManager);
     }
 
     public void Dispose()
@@ -35,8 +42,20 @@ namespace CALBEREL.Atlas.Data
 
     private sealed class DataAccess : IDisposable
     {
+      private IATHealthManager m_healthManager;
+
+      public DataAccess(IATHealthManager a_healthManager)
+      {
+        m_healthManager = a_healthManager;
+      }
+
       public void Dispose()
       {
+        if (m_healthManager != null)
+        {
+          m_healthManager.DecrementPendingDataBaseCalls();
+          m_healthManager = null;
+        }
       }
     }
   }

@@ -14,6 +14,19 @@ CREATE TABLE Visualization_ActionLogging (
 -- Issue 4: users and mail
 
 -- Issue 6: health manager
+CREATE TABLE License_Installed (
+  Id uniqueidentifier NOT NULL PRIMARY KEY,
+  Product nvarchar(255) NOT NULL,
+  IsTest bit NOT NULL,
+  ExpiryDate datetime NOT NULL
+);
+
+CREATE TABLE Satellite_Error (
+  Id uniqueidentifier NOT NULL PRIMARY KEY,
+  SatelliteName nvarchar(255) NOT NULL,
+  ErrorKind int NOT NULL,
+  Reported datetime NOT NULL
+);
 
 -- Issue 7: Graph
 

@@ -62,7 +62,8 @@ namespace CALBEREL.Atlas
                                                                    new WatchDogPendingDBCalls(),
                                                                    new WatchDogPendingWcfCalls(),
                                                                    new WatchDogSqlServerVirtualLogFiles("Main"),
-                                                                   new WatchDogExpiringLicenses()
+                                                                   new WatchDogExpiringLicenses(),
+                                                                   new WatchDogThreadPool()
                                                                };
 
         public const string XmlSectionRoot = "WatchDog/";

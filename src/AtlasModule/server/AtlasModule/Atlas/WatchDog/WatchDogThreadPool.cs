@@ -51,7 +51,7 @@ namespace CALBEREL.Atlas.WatchDog
 
 			if (IsWorkerThreadLimitReached(workerThreads))
 			{
-				LoggingServices.Instance.LOG_ERROR(LogModuleName, ResX.Ids_LogWatchdogThreadpoolWorkerThreadMedianReachedObj(_workerThreadPoolLimit));
+				LoggingServices.Instance.LOG_ERROR(LogModuleName, ResX.Ids_LogWatchdogThreadpoolWorkerThreadLimitReachedObj(_workerThreadPoolLimit));
 				return WatchDogData.CreateSignallingRequired(SignallerKind.ServerReboot, string.Empty);
 			}
 			
