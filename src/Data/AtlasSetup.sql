@@ -18,4 +18,32 @@ CREATE TABLE Visualization_ActionLogging (
 -- Issue 7: Graph
 
 -- Issue 8: start
+CREATE TABLE Directory_Object (
+  ObjectGuid uniqueidentifier NOT NULL PRIMARY KEY,
+  ParentGuid uniqueidentifier NULL,
+  ObjectClass nvarchar(255) NOT NULL
+);
 
+CREATE TABLE Directory_Property (
+  ObjectGuid uniqueidentifier NOT NULL,
+  Name nvarchar(255) NOT NULL,
+  ValueIndex int NOT NULL,
+  Value nvarchar(max) NOT NULL,
+  PRIMARY KEY (ObjectGuid, Name, ValueIndex)
+);
+
+CREATE TABLE Meeting (
+  Id uniqueidentifier NOT NULL PRIMARY KEY,
+  Provider nvarchar(255) NULL,
+  Qualifier nvarchar(255) NULL
+);
+
+CREATE TABLE Journal (
+  Id uniqueidentifier NOT NULL PRIMARY KEY,
+  XmppAddress nvarchar(255) NULL
+);
+
+CREATE TABLE IM_Member (
+  Id uniqueidentifier NOT NULL PRIMARY KEY,
+  MemberInfo nvarchar(255) NOT NULL
+);
