@@ -11,65 +11,35 @@ using System.ServiceModel;
 using System.Threading;
 using System.Windows.Forms;
 
-using CALBEREL.Atlas.Configuration;
 using CALBEREL.Atlas.Data;
-using CALBEREL.Atlas.Data.ADOService;
 using CALBEREL.Atlas.Data.XmppMigration;
 using CALBEREL.Atlas.Directory;
 using CALBEREL.Atlas.Events;
 using CALBEREL.Atlas.Events.Wcf.Contracts;
-using CALBEREL.Atlas.EventsLog;
 using CALBEREL.Atlas.GraphAppPool;
 using CALBEREL.Atlas.HealthManagement;
-using CALBEREL.Atlas.Hook;
-using CALBEREL.Atlas.Journal;
 using CALBEREL.Atlas.License;
 using CALBEREL.Atlas.Log;
-using CALBEREL.Atlas.LookupService;
 using CALBEREL.Atlas.TeamDesk;
 using CALBEREL.Atlas.MessageStore;
-using CALBEREL.Atlas.Recording;
 using CALBEREL.Atlas.Registry;
 using CALBEREL.Atlas.Role;
-using CALBEREL.Atlas.Sample;
-using CALBEREL.Atlas.Sample.Service;
-using CALBEREL.Atlas.Telephony;
-using CALBEREL.Atlas.Telephony.Database;
 using CALBEREL.Atlas.Template;
-using CALBEREL.Atlas.Tms;
-using CALBEREL.Atlas.TtsService;
 using CALBEREL.Atlas.User;
 using CALBEREL.Atlas.User.Language;
-using CALBEREL.Atlas.Voicemail;
-using CALBEREL.Atlas.Voicemail.Database;
-using CALBEREL.Atlas.Serialization;
-using CALBEREL.Atlas.WebAssetApp;
 using CALBEREL.Atlas.Mapi;
 using CALBEREL.Atlas.Grpc;
 using CALBEREL.Atlas.Loader;
-using CALBEREL.Atlas.Telephony.WcfOld;
 using CALBEREL.Atlas.Settings;
 using CALBEREL.Atlas.StunTurn;
 using CALBEREL.Atlas.Visualization.Wcf;
 using CALBEREL.Atlas.Visualization.Wcf.Contracts;
 using CALBEREL.Atlas.Security;
 using CALBEREL.Atlas.EfDataModel;
-using CALBEREL.Atlas.Interaction;
-using CALBEREL.Atlas.Permission;
-using CALBEREL.Atlas.Tapi;
 using CALBEREL.Atlas.TeamDesk.Database;
-using CALBEREL.Atlas.User.Db;
-using CALBEREL.Atlas.Bots;
-using CALBEREL.Atlas.Workflow;
-using CALBEREL.Atlas.OperationsManager;
-using CALBEREL.Atlas.OperationsManager.Wcf;
 using CALBEREL.Atlas.TeamDesk.License;
-using CALBEREL.Atlas.Voicemail.Mining;
-using RoutingCheckLib;
 using System.Data;
-using Microsoft.Practices.Unity;
-using CALBEREL.Atlas.Management.Licensing;
-using CALBEREL.Atlas.Lifecycle;
+using Unity;
 using CALBEREL.Atlas.IM;
 
 namespace CALBEREL.Atlas
@@ -159,6 +129,7 @@ namespace CALBEREL.Atlas
 
 
       EfDbContext.Initialize(ATDataServices.GetDBConnection("Main"));
+      InitializeGrpcLogging();
 
       return ATModuleInitResult.Success;
     }
