@@ -12,6 +12,17 @@ CREATE TABLE Visualization_ActionLogging (
 );
 
 -- Issue 4: users and mail
+CREATE TABLE User_Users (
+  ObjectGuid uniqueidentifier NOT NULL PRIMARY KEY,
+  Language nvarchar(10) NULL
+);
+
+CREATE TABLE User_Administrators (
+  ObjectGuid uniqueidentifier NOT NULL PRIMARY KEY,
+  EMail nvarchar(255) NULL,
+  AdminRole int NOT NULL,
+  Language nvarchar(10) NULL
+);
 
 -- Issue 6: health manager
 

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using CALBEREL.Atlas.Data;
+using CALBEREL.Atlas.Settings;
+
+namespace CALBEREL.Atlas.User
+{
+  /// <summary>
+  /// The user manager: the users (table User_Users) and administrators (table User_Administrators) of the server.
+  /// It keeps no cache and holds no deleted users (a deleted user's row is gone), so every query reads the database.
+  /// </summary>
+  public class UMMain : IATUserManager, IATGeneralSettings
+  {
+    private static readonly object s_lock = new object();
+    private static UMMain s_instance;
+
+    private UMMain()
+    {
+    }
+
+    /// <summary>
+    /// The user manager of the server; created when first asked for after it was set to null.
+    /// </summary>
+    public static UMMain Instance
+    {
+      get
+      {
+        lock (s_lock)
+        {
+          if (s_instance == null)
+          {
+            s_instance = new UMMain();
+          }
+          return s_instance;
+        }
+      }
+      set
+      {
+        lock (s_lock)
+        {
+          s_instance = value;
+        }
+      }
+    }
+
+    /// <summary>
+    /// The roles of the user: Administrator where the user is one of the administrators.
+    /// </summary>
+    public ATUserRoles AdminGetRoles(ATGuid a_adminGuid)
+    {
+      return Exists("User_Administrators", a_adminGuid) ? ATUserRoles.Administrator : ATUserRoles.None;
+    }
+
+    /// <summary>
+    /// All administrators with their e-mail address and settings.
+    /// </summary>
+    public IEnumerable<ATAdministrator> AdminQueryAll()
+    {
+      var admins = new List<ATAdministrator>();
+      using (ATDataConnection connection = ATDataServices.GetDBConnection())
+      using (connection.StartDataAccess(true))
+      using (SqlCommand command = connection.SqlConnection.CreateCommand())
+      {
+        command.CommandText = "SELECT ObjectGuid, EMail, AdminRole FROM User_Administrators";
+        using (SqlDataReader reader = command.ExecuteReader())
+        {
+          while (reader.Read())
+          {
+            admins.Add(new ATAdministrator(new ATGuid(reader.GetGuid(0)),
+                                           reader.IsDBNull(1) ? null : reader.GetString(1),
+                                           (ATAdministratorRoleEnum)reader.GetInt32(2)));
+          }
+        }
+      }
+      return admins;
+    }
+
+    /// <summary>
+    /// True where the user exists. The include and read flags and a_deleted do not change the answer:
+    /// all users are standard users, none is kept as deleted and nothing is cached.
+    /// </summary>
+    public bool UserExists(ATGuid a_userGuid, ATUserIncludeFlag a_include, bool a_deleted, ATUserIncludeFlag a_read)
+    {
+      return Exists("User_Users", a_userGuid);
+    }
+
+    private static bool Exists(string a_table, ATGuid a_objectGuid)
+    {
+      using (ATDataConnection connection = ATDataServices.GetDBConnection())
+      using (connection.StartDataAccess(true))
+      using (SqlCommand command = connection.SqlConnection.CreateCommand())
+      {
+        command.CommandText = "SELECT COUNT(*) FROM " + a_table + " WHERE ObjectGuid = @objectGuid";
+        command.Parameters.Add("@objectGuid", SqlDbType.UniqueIdentifier).Value = a_objectGuid.Guid;
+        return Convert.ToInt32(command.ExecuteScalar()) > 0;
+      }
+    }
+  }
+}
