@@ -23,7 +23,7 @@ namespace CALBEREL.Atlas.ExternalProcess
     {
       try
       {
-        using (RegistryKey key = Registry.LocalMachine.OpenSubKey(RegistryKey))
+        using (RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegistryKey))
         {
           string product = key == null ? null : key.GetValue(ProductValueName) as string;
           switch ((product ?? string.Empty).ToLowerInvariant())
