@@ -151,7 +151,7 @@ namespace CALBEREL.Atlas.HealthManagement
                 throw new System.ArgumentNullException("Parameter 'healthClient' is null");
             }
 
-            _clients.Stop();
+            healthClient.Stop();
             _clients.Remove(healthClient);
             LoggingServices.LogUnregisterClient(healthClient);
         }
