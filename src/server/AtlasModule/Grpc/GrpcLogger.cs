@@ -50,7 +50,7 @@ namespace CALBEREL.Atlas.Grpc
         /// <summary>
         /// Additional directory where GRPC trace logs are saved in (if traces are enabled).
         /// </summary>
-        public const string TraceOutputDir = @"calberel\grpc\trace";
+        public const string TraceOutputDir = @"calberel/grpc/trace";
 
         public const LogLevel DefaultLogLevel = LogLevel.Debug;
 
@@ -423,7 +423,7 @@ namespace CALBEREL.Atlas.Grpc
                             return null;
                         }
 
-                        var fileLogger = new StreamWriter(sOutputFullpath);
+                        var fileLogger = new StreamWriter(sOutputFullpath) { AutoFlush = true };
                         return new global::Grpc.Core.Logging.TextWriterLogger(fileLogger);
                     
                     case LoggerOutputType.Console:
@@ -521,9 +521,9 @@ namespace CALBEREL.Atlas.Grpc
             try
             {
                 string sExistingDir = a_dir;
-                if (Directory.Exists(sExistingDir)) return true;
+                if (System.IO.Directory.Exists(sExistingDir)) return true;
                 
-                DirectoryInfo info = Directory.CreateDirectory(sExistingDir);
+                DirectoryInfo info = System.IO.Directory.CreateDirectory(sExistingDir);
                 return true;
             }
             catch (Exception ex)
