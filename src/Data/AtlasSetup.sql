@@ -16,6 +16,46 @@ CREATE TABLE Visualization_ActionLogging (
 -- Issue 6: health manager
 
 -- Issue 7: Graph
+CREATE TABLE Graph_App (
+  Id uniqueidentifier NOT NULL PRIMARY KEY,
+  AppId nvarchar(255) NOT NULL UNIQUE,
+  Tenant nvarchar(255) NOT NULL,
+  ClientSecret nvarchar(max) NOT NULL,
+  AuthorizationRedirectUrl nvarchar(max) NULL,
+  Displayname nvarchar(255) NULL,
+  Description nvarchar(max) NULL,
+  Created datetime NOT NULL,
+  Changed datetime NOT NULL
+);
+
+CREATE TABLE Graph_Settings (
+  Id uniqueidentifier NOT NULL PRIMARY KEY,
+  NotificationsActivated bit NOT NULL,
+  NotificationsUrl nvarchar(max) NULL,
+  NotificationsListenerHost nvarchar(255) NULL,
+  NotificationsListenerPort int NULL,
+  Domain nvarchar(255) NULL,
+  Changed datetime NOT NULL
+);
+
+CREATE TABLE Template_Object (
+  TemplateGuid uniqueidentifier NOT NULL PRIMARY KEY,
+  Category nvarchar(255) NOT NULL
+);
+
+CREATE TABLE Template_Unit (
+  TemplateGuid uniqueidentifier NOT NULL,
+  Name nvarchar(255) NOT NULL,
+  PRIMARY KEY (TemplateGuid, Name)
+);
+
+CREATE TABLE Template_Value (
+  TemplateGuid uniqueidentifier NOT NULL,
+  UnitName nvarchar(255) NOT NULL,
+  ValueIndex int NOT NULL,
+  Value nvarchar(max) NULL,
+  PRIMARY KEY (TemplateGuid, UnitName, ValueIndex)
+);
 
 -- Issue 8: start
 CREATE TABLE Directory_Object (
