@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Threading;
+using CALBEREL.Atlas;
+using CALBEREL.Atlas.EfDataModel;
+using CALBEREL.Atlas.GraphAppPool;
+using CALBEREL.Atlas.Loader;
+using CALBEREL.Atlas.Template;
+using CALBEREL.GraphAPILibrary;
+using Xunit;
+
+namespace AtlasSrv.Tests.Graph
+{
+  [Collection("Graph")]
+  public class GraphAppPoolTests
+  {
+    private readonly EntraIdFixture m_entraId;
+    private readonly BlockingCollection<AppChangedEventArgs> m_events = new BlockingCollection<AppChangedEventArgs>();
+
+    public GraphAppPoolTests(EntraIdFixture a_entraId)
+    {
+      m_entraId = a_entraId;
+    }
+
+    private GraphAppPool StartPool(string a_sections = "")
+    {
+      TestEnvironment.UseDatabase(m_entraId.Office365 + a_sections).Objects[ATLoaderServices.ObjectNameTemplateManager] = TemplateManager.Instance;
+      return Restart();
+    }
+
+    /// <summary>
+    /// A new pool on the current database, as after a restart of the server.
+    /// </summary>
+    private GraphAppPool Restart()
+    {
+      var pool = (GraphAppPool)Activator.CreateInstance(typeof(GraphAppPool), true);
+      pool.AppChanged += (s, e) => m_events.Add(e);
+      return pool;
+    }
+
+    private static EfGraphApp App(string a_appId, string a_secret, string a_name)
+    {
+      return new EfGraphApp { AppId = a_appId, ClientSecret = a_secret, Tenant = EntraIdFixture.Tenant, Displayname = a_name };
+    }
+
+    private void Expect(AppChangeType a_type, Guid a_guid)
+    {
+      AppChangedEventArgs e;
+      while (m_events.TryTake(out e, 5000))
+      {
+        if (e.ChangeType == a_type && e.AppGuid.Guid == a_guid)
+        {
+          return;
+        }
+      }
+      Assert.True(false, "no event " + a_type + " for " + a_guid);
+    }
+
+    [Fact]
+    public void AddApp_StoresIt_RaisesAdded_AndRefusesASecondAppWithTheSameAppId()
+    {
+      GraphAppPool pool = StartPool();
+      int called = 0;
+      pool.AppChanged += (s, e) => { throw new InvalidOperationException("a failing subscriber"); };
+      pool.AppChanged += (s, e) => Interlocked.Increment(ref called);
+
+      EfGraphApp app = App(EntraIdFixture.PresenceAppId, EntraIdFixture.PresenceSecret, "Presence");
+      pool.AddApp(app);
+
+      Expect(AppChangeType.added, app.Id);
+      Assert.Equal(1, Volatile.Read(ref called));
+      Assert.Equal("Presence", Restart().GetApp(app.Id).Displayname);
+      Assert.Throws<ArgumentException>(() => pool.AddApp(App(EntraIdFixture.PresenceAppId, "other", "Again")));
+    }
+
+    [Fact]
+    public void UpdateApp_AndAddOrUpdate_StoreTheChanges()
+    {
+      GraphAppPool pool = StartPool();
+      EfGraphApp app = App(EntraIdFixture.PresenceAppId, EntraIdFixture.PresenceSecret, "Presence");
+      pool.AddApp(app);
+
+      app.Displayname = "Presence renamed";
+      pool.UpdateApp(app);
+      Expect(AppChangeType.modified, Guid.Parse(EntraIdFixture.PresenceAppId));
+
+      EfGraphApp calendar = App(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, "Calendar");
+      pool.AddOrUpdate(calendar);
+      Expect(AppChangeType.added, calendar.Id);
+      calendar.Description = "Calendars";
+      pool.AddOrUpdate(calendar);
+      Expect(AppChangeType.modified, Guid.Parse(EntraIdFixture.CalendarAppId));
+
+      GraphAppPool restarted = Restart();
+      Assert.Equal("Presence renamed", restarted.GetApp(app.Id.ToString()).Displayname);
+      Assert.Equal("Calendars", restarted.GetApp(new ATGuid(calendar.Id)).Description);
+      Assert.Throws<ArgumentException>(() => pool.UpdateApp(App(EntraIdFixture.CalendarAppId, "x", "unknown id") ));
+    }
+
+    [Fact]
+    public void GetApps_AndGetAppCredential_CarryThePermissionsTheSignInGrants()
+    {
+      GraphAppPool pool = StartPool();
+      EfGraphApp presence = App(EntraIdFixture.PresenceAppId, EntraIdFixture.PresenceSecret, "Presence");
+      EfGraphApp calendar = App(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, "Calendar");
+      pool.AddApp(presence);
+      pool.AddApp(calendar);
+
+      Assert.Equal(new[] { "Calendar", "Presence" }, pool.GetApps().Select(a => a.Displayname).OrderBy(n => n));
+      Assert.Equal(new[] { "Presence.Read.All", "User.Read.All" },
+        pool.GetAppCredential(new ATGuid(presence.Id)).PermissionsScope.Permissions.Select(p => p.Name).OrderBy(n => n));
+      Assert.Equal(new[] { new GraphPermission("Calendars.Read") }, Restart().GetAppCredential(new ATGuid(calendar.Id)).PermissionsScope.Permissions);
+      Assert.Null(pool.GetApp(Guid.NewGuid()));
+    }
+
+    [Fact]
+    public void RequestApp_HandsOutACompatibleApp_AndAThrottledReleaseHoldsItBackUntilItsTime()
+    {
+      GraphAppPool pool = StartPool();
+      EfGraphApp presence = App(EntraIdFixture.PresenceAppId, EntraIdFixture.PresenceSecret, "Presence");
+      pool.AddApp(presence);
+      pool.AddApp(App(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, "Calendar"));
+      var needsPresence = new GraphAppRequirements(new GraphPermission("Presence.Read.All"));
+
+      GraphAppCredentials app = pool.RequestApp(needsPresence);
+      Assert.Equal(presence.Id, app.Id.Guid);
+      Assert.Equal("Calendar", pool.RequestApp(new GraphAppRequirements(new GraphPermission("Calendars.Read"))).DisplayName);
+      Assert.Null(pool.RequestApp(new GraphAppRequirements(new GraphPermission("Mail.Send"))));
+
+      pool.ReleaseApp(app.Id);
+      Expect(AppChangeType.released, presence.Id);
+      pool.ReleaseThrottledApp(app.Id, TimeSpan.FromSeconds(2));
+      Assert.Null(pool.RequestApp(needsPresence));
+      Thread.Sleep(2100);
+      Assert.Equal(presence.Id, pool.RequestApp(needsPresence).Id.Guid);
+    }
+
+    [Fact]
+    public void RemoveApp_IsRefusedWhileAUserPresenceTemplateUsesTheApp()
+    {
+      GraphAppPool pool = StartPool();
+      EfGraphApp app = App(EntraIdFixture.PresenceAppId, EntraIdFixture.PresenceSecret, "Presence");
+      pool.AddApp(app);
+      var template = new ATTemplate(ATGuid.NewGuid(), "UserPresenceCfgTemplate");
+      template.Units.Add(new ATTemplateUnit("UserPresence/CFG/GroupWareOutlook365AppId", new[] { EntraIdFixture.PresenceAppId }));
+      TemplateManager.Instance.SaveTemplate(template);
+
+      Assert.ThrowsAny<Exception>(() => pool.RemoveApp(app.Id));
+      Assert.NotNull(Restart().GetApp(app.Id));
+
+      TemplateManager.Instance.DeleteTemplate(template.Guid);
+      pool.RemoveApps(new[] { app.Id });
+      Expect(AppChangeType.removed, app.Id);
+      Assert.Null(pool.GetApp(app.Id));
+      Assert.Empty(Restart().GetApps());
+    }
+
+    [Fact]
+    public void DebugApp_FromAtlasXml_IsInThePool_AndCannotBeChanged()
+    {
+      GraphAppPool pool = StartPool("<Office365 useDebugSettings=\"true\"><App appId=\"" + EntraIdFixture.CalendarAppId + "\" displayName=\"Debug app\">"
+        + "<Authentication clientSecret=\"" + EntraIdFixture.CalendarSecret + "\" tenant=\"" + EntraIdFixture.Tenant + "\"/></App></Office365>");
+      Guid id = Guid.Parse(EntraIdFixture.CalendarAppId);
+
+      Assert.Equal("Debug app", pool.GetApp(id).Displayname);
+      Assert.Equal("Debug app", pool.RequestApp(new GraphAppRequirements(new GraphPermission("Calendars.Read"))).DisplayName);
+      EfGraphApp changed = pool.GetApp(id);
+      changed.Displayname = "Changed";
+      Assert.Throws<NotSupportedException>(() => pool.UpdateApp(changed));
+      Assert.Throws<NotSupportedException>(() => pool.AddApp(changed));
+      Assert.Equal("Debug app", pool.GetApp(id).Displayname);
+    }
+
+    [Fact]
+    public void TestGraphAppConfiguration_GrantsATokenForRightCredentials_AndReportsTheErrorForWrongOnes()
+    {
+      GraphAppPool pool = StartPool();
+      Assert.Null(ATGeneralSettingsManager.Instance.WebProxy);
+
+      GraphAppEvalutationResult right = pool.TestGraphAppConfiguration(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, EntraIdFixture.Tenant, "", "Calendar");
+      Assert.True(right.TokenGranted);
+      Assert.Equal(new[] { new GraphPermission("calendars.read") }, right.Permissions);
+
+      GraphAppEvalutationResult wrong = pool.TestGraphAppConfiguration(EntraIdFixture.CalendarAppId, "wrong", EntraIdFixture.Tenant, "", "Calendar");
+      Assert.False(wrong.TokenGranted);
+      Assert.Contains("AADSTS7000215", wrong.Error);
+      Assert.Contains("AADSTS90002", pool.TestGraphAppConfiguration(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, "unknown.example", "", "x").Error);
+
+      TestEnvironment.WriteConfig(m_entraId.Office365 + "<Proxy address=\"http://127.0.0.1:" + TestEnvironment.FreePort() + "\" bypassOnLocal=\"false\"/>");
+      Assert.False(pool.TestGraphAppConfiguration(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, EntraIdFixture.Tenant, "", "Calendar").TokenGranted);
+    }
+  }
+}
