@@ -69,7 +69,7 @@ namespace AtlasSrv.Tests.Graph
       pool.AddApp(app);
 
       Expect(AppChangeType.added, app.Id);
-      Assert.Equal(1, Volatile.Read(ref called));
+      Assert.True(SpinWait.SpinUntil(() => Volatile.Read(ref called) == 1, 5000));
       Assert.Equal("Presence", Restart().GetApp(app.Id).Displayname);
       Assert.Throws<ArgumentException>(() => pool.AddApp(App(EntraIdFixture.PresenceAppId, "other", "Again")));
     }
@@ -86,6 +86,7 @@ namespace AtlasSrv.Tests.Graph
       Expect(AppChangeType.modified, Guid.Parse(EntraIdFixture.PresenceAppId));
 
       EfGraphApp calendar = App(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, "Calendar");
+      calendar.Id = Guid.NewGuid();
       pool.AddOrUpdate(calendar);
       Expect(AppChangeType.added, calendar.Id);
       calendar.Description = "Calendars";
@@ -95,7 +96,8 @@ namespace AtlasSrv.Tests.Graph
       GraphAppPool restarted = Restart();
       Assert.Equal("Presence renamed", restarted.GetApp(app.Id.ToString()).Displayname);
       Assert.Equal("Calendars", restarted.GetApp(new ATGuid(calendar.Id)).Description);
-      Assert.Throws<ArgumentException>(() => pool.UpdateApp(App(EntraIdFixture.CalendarAppId, "x", "unknown id") ));
+      calendar.Id = Guid.NewGuid();
+      Assert.Throws<ArgumentException>(() => pool.UpdateApp(calendar));
     }
 
     [Fact]
@@ -146,7 +148,7 @@ namespace AtlasSrv.Tests.Graph
       template.Units.Add(new ATTemplateUnit("UserPresence/CFG/GroupWareOutlook365AppId", new[] { EntraIdFixture.PresenceAppId }));
       TemplateManager.Instance.SaveTemplate(template);
 
-      Assert.ThrowsAny<Exception>(() => pool.RemoveApp(app.Id));
+      Assert.Equal(ResX.Ids_LogGraphAppDeleteError, Assert.ThrowsAny<Exception>(() => pool.RemoveApp(app.Id)).Message);
       Assert.NotNull(Restart().GetApp(app.Id));
 
       TemplateManager.Instance.DeleteTemplate(template.Guid);
