@@ -28,13 +28,18 @@ namespace AtlasSrv.Tests.Graph
       int port = TestEnvironment.FreePort();
       string exe = Path.Combine(TestEnvironment.RepositoryRoot, "stubs", "EntraId", "bin", "Debug", "net48", "EntraId.exe");
       m_process = TestEnvironment.StartProcess("mono", "\"" + exe + "\" --port " + port + " --settings \"" + settings + "\"", port);
-      Office365 = "<Office365 useDebugSettings=\"false\" loginUrl=\"http://127.0.0.1:" + port + "\"/>";
+      LoginUrl = "http://127.0.0.1:" + port;
     }
 
+    public string LoginUrl { get; private set; }
+
     /// <summary>
-    /// The Atlas.xml section that points the sign-in at the stand-in.
+    /// The Atlas.xml section that points the sign-in at the stand-in, with the given debug settings inside.
     /// </summary>
-    public string Office365 { get; private set; }
+    public string Office365(bool a_useDebugSettings = false, string a_inner = "")
+    {
+      return "<Office365 useDebugSettings=\"" + (a_useDebugSettings ? "true" : "false") + "\" loginUrl=\"" + LoginUrl + "\">" + a_inner + "</Office365>";
+    }
 
     public void Dispose()
     {

@@ -23,9 +23,9 @@ namespace AtlasSrv.Tests.Graph
       m_entraId = a_entraId;
     }
 
-    private GraphAppPool StartPool(string a_sections = "")
+    private GraphAppPool StartPool(string a_sections = null)
     {
-      TestEnvironment.UseDatabase(m_entraId.Office365 + a_sections).Objects[ATLoaderServices.ObjectNameTemplateManager] = TemplateManager.Instance;
+      TestEnvironment.UseDatabase(a_sections ?? m_entraId.Office365()).Objects[ATLoaderServices.ObjectNameTemplateManager] = TemplateManager.Instance;
       return Restart();
     }
 
@@ -161,8 +161,8 @@ namespace AtlasSrv.Tests.Graph
     [Fact]
     public void DebugApp_FromAtlasXml_IsInThePool_AndCannotBeChanged()
     {
-      GraphAppPool pool = StartPool("<Office365 useDebugSettings=\"true\"><App appId=\"" + EntraIdFixture.CalendarAppId + "\" displayName=\"Debug app\">"
-        + "<Authentication clientSecret=\"" + EntraIdFixture.CalendarSecret + "\" tenant=\"" + EntraIdFixture.Tenant + "\"/></App></Office365>");
+      GraphAppPool pool = StartPool(m_entraId.Office365(true, "<App appId=\"" + EntraIdFixture.CalendarAppId + "\" displayName=\"Debug app\">"
+        + "<Authentication clientSecret=\"" + EntraIdFixture.CalendarSecret + "\" tenant=\"" + EntraIdFixture.Tenant + "\"/></App>"));
       Guid id = Guid.Parse(EntraIdFixture.CalendarAppId);
 
       Assert.Equal("Debug app", pool.GetApp(id).Displayname);
@@ -189,7 +189,7 @@ namespace AtlasSrv.Tests.Graph
       Assert.Contains("AADSTS7000215", wrong.Error);
       Assert.Contains("AADSTS90002", pool.TestGraphAppConfiguration(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, "unknown.example", "", "x").Error);
 
-      TestEnvironment.WriteConfig(m_entraId.Office365 + "<Proxy address=\"http://127.0.0.1:" + TestEnvironment.FreePort() + "\" bypassOnLocal=\"false\"/>");
+      TestEnvironment.WriteConfig(m_entraId.Office365() + "<Proxy address=\"http://127.0.0.1:" + TestEnvironment.FreePort() + "\" bypassOnLocal=\"false\"/>");
       Assert.False(pool.TestGraphAppConfiguration(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, EntraIdFixture.Tenant, "", "Calendar").TokenGranted);
     }
   }
