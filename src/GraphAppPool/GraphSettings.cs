@@ -6,7 +6,16 @@ namespace CALBEREL.Atlas.GraphAppPool
     /// </summary>
     public class GraphSettings
     {
-        public ATGuid Id { get; set; }
+        private ATGuid m_id = ATGuid.Empty;
+
+        /// <summary>
+        /// The id of the settings, ATGuid.Empty until they are stored
+        /// </summary>
+        public ATGuid Id
+        {
+            get { return m_id; }
+            set { m_id = value ?? ATGuid.Empty; }
+        }
 
         public bool WebhookListenerActivated { get; set; }
 
@@ -24,7 +33,7 @@ namespace CALBEREL.Atlas.GraphAppPool
         /// <returns>true when the settings can be stored</returns>
         public bool IsValid()
         {
-            return Id != null && !Id.IsEmptyGuid
+            return !Id.IsEmptyGuid
                 && !string.IsNullOrWhiteSpace(WebhookListenerHost)
                 && WebhookListenerPort > 0 && WebhookListenerPort <= 65535;
         }

@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using CALBEREL.Atlas;
 using CALBEREL.Atlas.EfDataModel;
 using CALBEREL.Atlas.GraphAppPool;
@@ -189,8 +194,23 @@ namespace AtlasSrv.Tests.Graph
       Assert.Contains("AADSTS7000215", wrong.Error);
       Assert.Contains("AADSTS90002", pool.TestGraphAppConfiguration(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, "unknown.example", "", "x").Error);
 
-      TestEnvironment.WriteConfig(m_entraId.Office365() + "<Proxy address=\"http://127.0.0.1:" + TestEnvironment.FreePort() + "\" bypassOnLocal=\"false\"/>");
+      var proxy = new TcpListener(IPAddress.Loopback, 0);
+      proxy.Start();
+      Task<string> requestLine = Task.Run(() =>
+      {
+        using (TcpClient client = proxy.AcceptTcpClient())
+        using (var reader = new StreamReader(client.GetStream()))
+        {
+          string line = reader.ReadLine();
+          byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 502 Bad Gateway\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+          client.GetStream().Write(answer, 0, answer.Length);
+          return line;
+        }
+      });
+      TestEnvironment.WriteConfig("<Office365 loginUrl=\"http://login.atlas.invalid\"/><Proxy address=\"http://127.0.0.1:" + ((IPEndPoint)proxy.LocalEndpoint).Port + "\"/>");
       Assert.False(pool.TestGraphAppConfiguration(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, EntraIdFixture.Tenant, "", "Calendar").TokenGranted);
+      Assert.StartsWith("POST http://login.atlas.invalid/" + EntraIdFixture.Tenant + "/oauth2/v2.0/token", requestLine.Result);
+      proxy.Stop();
     }
   }
 }
