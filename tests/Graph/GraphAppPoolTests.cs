@@ -59,7 +59,7 @@ namespace AtlasSrv.Tests.Graph
           return;
         }
       }
-      Assert.True(false, "no event " + a_type + " for " + a_guid);
+      Assert.Fail("no event " + a_type + " for " + a_guid);
     }
 
     [Fact]
@@ -180,7 +180,7 @@ namespace AtlasSrv.Tests.Graph
     }
 
     [Fact]
-    public void TestGraphAppConfiguration_GrantsATokenForRightCredentials_AndReportsTheErrorForWrongOnes()
+    public async Task TestGraphAppConfiguration_GrantsATokenForRightCredentials_AndReportsTheErrorForWrongOnes()
     {
       GraphAppPool pool = StartPool();
       Assert.Null(ATGeneralSettingsManager.Instance.WebProxy);
@@ -209,7 +209,7 @@ namespace AtlasSrv.Tests.Graph
       });
       TestEnvironment.WriteConfig("<Office365 loginUrl=\"http://login.atlas.invalid\"/><Proxy address=\"http://127.0.0.1:" + ((IPEndPoint)proxy.LocalEndpoint).Port + "\"/>");
       Assert.False(pool.TestGraphAppConfiguration(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, EntraIdFixture.Tenant, "", "Calendar").TokenGranted);
-      Assert.StartsWith("POST http://login.atlas.invalid/" + EntraIdFixture.Tenant + "/oauth2/v2.0/token", requestLine.Result);
+      Assert.StartsWith("POST http://login.atlas.invalid/" + EntraIdFixture.Tenant + "/oauth2/v2.0/token", await requestLine);
       proxy.Stop();
     }
   }
