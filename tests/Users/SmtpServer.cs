@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 
 namespace AtlasSrv.Tests.Users
@@ -19,30 +17,9 @@ namespace AtlasSrv.Tests.Users
 
     public SmtpServer()
     {
-      var listener = new TcpListener(IPAddress.Loopback, 0);
-      listener.Start();
-      Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-      listener.Stop();
-
-      m_process = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-        "-m aiosmtpd -n -l 127.0.0.1:" + Port + " -c aiosmtpd.handlers.Mailbox " + m_mailDir)
-      { UseShellExecute = false });
-
-      for (int i = 0; i < 100; i++)
-      {
-        try
-        {
-          using (new TcpClient("127.0.0.1", Port))
-          {
-            return;
-          }
-        }
-        catch (SocketException)
-        {
-          Thread.Sleep(100);
-        }
-      }
-      throw new InvalidOperationException("aiosmtpd did not start on port " + Port);
+      Port = TestEnvironment.FreePort();
+      m_process = TestEnvironment.StartProcess("/usr/bin/python3",
+        "-m aiosmtpd -n -l 127.0.0.1:" + Port + " -c aiosmtpd.handlers.Mailbox " + m_mailDir, Port);
     }
 
     public int Port { get; private set; }
