@@ -56,7 +56,7 @@ namespace AtlasSrv.Tests
         string data = Path.Combine(Path.GetTempPath(), "atlas-sql-" + Guid.NewGuid().ToString("N"));
         System.IO.Directory.CreateDirectory(data);
         s_sqlServer = StartProcess("mono", Path.Combine(RepositoryRoot, "stubs", "SqlServer", "bin", "Debug", "net48", "SqlServerStub.exe")
-                                           + " --port " + s_sqlPort + " --data " + data, s_sqlPort);
+                                           + " --port " + s_sqlPort + " --data " + data + " --parent " + Process.GetCurrentProcess().Id, s_sqlPort);
       }
       return "Data Source=127.0.0.1," + s_sqlPort + ";Initial Catalog=" + a_database + ";User ID=sa;Password=atlas;Pooling=false";
     }

@@ -1,5 +1,6 @@
 // Stand-in for Microsoft SQL Server, which cannot run here: a TDS server on 127.0.0.1 that keeps each
 // database in a SQLite file (<data>/<database>.db). Start: mono SqlServerStub.exe --port <port> --data <folder>
+// [--parent <pid>: stop when that process ends]
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -29,6 +30,10 @@ namespace SqlServerStub
                 {
                     data = args[i + 1];
                 }
+                else if (args[i] == "--parent")
+                {
+                    WatchParent(int.Parse(args[i + 1]));
+                }
             }
             Session.DataDir = Path.GetFullPath(data);
             Directory.CreateDirectory(Session.DataDir);
@@ -42,6 +47,30 @@ namespace SqlServerStub
             listener.Stop();
             Console.WriteLine("SQL Server stand-in stopped");
             return 0;
+        }
+
+        /// <summary>Ends the stand-in when the process that started it is gone.</summary>
+        private static void WatchParent(int pid)
+        {
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    Thread.Sleep(1000);
+                    try
+                    {
+                        if (Process.GetProcessById(pid).HasExited)
+                        {
+                            break;
+                        }
+                    }
+                    catch (ArgumentException)
+                    {
+                        break;
+                    }
+                }
+                Environment.Exit(0);
+            }) { IsBackground = true }.Start();
         }
 
         private static void Accept(TcpListener listener)
