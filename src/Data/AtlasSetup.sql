@@ -14,7 +14,10 @@ CREATE TABLE Visualization_ActionLogging (
 -- Issue 4: users and mail
 CREATE TABLE User_Users (
   ObjectGuid uniqueidentifier NOT NULL PRIMARY KEY,
-  Language nvarchar(10) NULL
+  Language nvarchar(10) NULL,
+  Account nvarchar(255) NULL,
+  XmppDomain nvarchar(255) NULL,
+  XmppAddress nvarchar(255) NULL
 );
 
 CREATE TABLE User_Administrators (

@@ -1,3 +1,5 @@
+using CALBEREL.Atlas.MessageStore;
+
 namespace CALBEREL.Atlas.Loader
 {
   /// <summary>
@@ -7,6 +9,8 @@ namespace CALBEREL.Atlas.Loader
   {
     private static int Main()
     {
+      ATLoaderServices.RegisterModule(new MessageStoreModuleInfo());
+      ATLoaderServices.RegisterModule(new AtlasModuleInfo());
       return ATLoaderServices.Run();
     }
   }

@@ -46,6 +46,31 @@ namespace CALBEREL.Atlas.User
     }
 
     /// <summary>
+    /// The form of the users' XMPP addresses.
+    /// </summary>
+    public static ATUserXmppFormat XmppFormat { get; private set; }
+
+    /// <summary>
+    /// Whether a user's account may be changed (it is part of the address in AccountAndDomain form).
+    /// </summary>
+    public static bool AllowUserAccountChange { get; private set; }
+
+    /// <summary>
+    /// Whether the XMPP domain may be changed.
+    /// </summary>
+    public static bool AllowXmppDomainChange { get; private set; }
+
+    /// <summary>
+    /// Sets the form of the users' XMPP addresses and which of their parts may change.
+    /// </summary>
+    public static void InitXmppSettings(ATUserXmppFormat a_format, bool a_allowUserAccountChange, bool a_allowXmppDomainChange)
+    {
+      XmppFormat = a_format;
+      AllowUserAccountChange = a_allowUserAccountChange;
+      AllowXmppDomainChange = a_allowXmppDomainChange;
+    }
+
+    /// <summary>
     /// The roles of the user: Administrator where the user is one of the administrators.
     /// </summary>
     public ATUserRoles AdminGetRoles(ATGuid a_adminGuid)

@@ -28,7 +28,7 @@ namespace CALBEREL.Atlas.Data.XmppMigration
       {
         return new[]
         {
-          "UPDATE Users SET XmppAddress = @new WHERE XmppAddress = @old",
+          "UPDATE User_Users SET XmppAddress = @new WHERE XmppAddress = @old",
           "UPDATE Meeting SET Provider = @new WHERE Provider = @old",
           "UPDATE Meeting SET Qualifier = @new WHERE Qualifier = @old"
         };

@@ -32,7 +32,7 @@ namespace CALBEREL.Atlas.Data.XmppMigration
       m_users.Clear();
       using (ATDataConnection connection = ATDataServices.GetDBConnection())
       using (connection.StartDataAccess(true))
-      using (var command = new SqlCommand("SELECT UserGuid, Account, XmppDomain FROM Users", connection.SqlConnection))
+      using (var command = new SqlCommand("SELECT ObjectGuid, Account, XmppDomain FROM User_Users WHERE Account IS NOT NULL", connection.SqlConnection))
       using (SqlDataReader reader = command.ExecuteReader())
       {
         while (reader.Read())
