@@ -581,7 +581,6 @@ namespace CALBEREL.Atlas.HealthManagement
         {
             _watchDogs.Stop();
             _cancelScheduledCleanUpTokenSource.Cancel();
-            _cancelScheduledCleanUpTokenSource.Dispose();
             _clients.Stop();
             _clients.RemoveAll();
         }
