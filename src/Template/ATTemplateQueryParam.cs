@@ -6,13 +6,8 @@ namespace CALBEREL.Atlas.Template
     public enum ATTemplateQueryParam
     {
         /// <summary>
-        /// All templates; the query text is not used
+        /// All templates
         /// </summary>
-        atAll,
-
-        /// <summary>
-        /// The templates whose category is the query text
-        /// </summary>
-        atCategory
+        atAll
     }
 }

@@ -7,7 +7,9 @@ using System.Text;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Data.SqlClient;
 using CALBEREL.Atlas;
+using CALBEREL.Atlas.Data;
 using CALBEREL.Atlas.EfDataModel;
 using CALBEREL.Atlas.GraphAppPool;
 using CALBEREL.Atlas.Loader;
@@ -42,6 +44,17 @@ namespace AtlasSrv.Tests.Graph
       var pool = (GraphAppPool)Activator.CreateInstance(typeof(GraphAppPool), true);
       pool.AppChanged += (s, e) => m_events.Add(e);
       return pool;
+    }
+
+    private static void Template(string a_sql)
+    {
+      using (ATDataConnection connection = ATDataServices.GetDBConnection())
+      using (connection.StartDataAccess(true))
+      using (var command = new SqlCommand(a_sql, connection.SqlConnection))
+      {
+        command.Parameters.AddWithValue("@guid", Guid.NewGuid());
+        command.ExecuteNonQuery();
+      }
     }
 
     private static EfGraphApp App(string a_appId, string a_secret, string a_name)
@@ -149,14 +162,15 @@ namespace AtlasSrv.Tests.Graph
       GraphAppPool pool = StartPool();
       EfGraphApp app = App(EntraIdFixture.PresenceAppId, EntraIdFixture.PresenceSecret, "Presence");
       pool.AddApp(app);
-      var template = new ATTemplate(ATGuid.NewGuid(), "UserPresenceCfgTemplate");
-      template.Units.Add(new ATTemplateUnit("UserPresence/CFG/GroupWareOutlook365AppId", new[] { EntraIdFixture.PresenceAppId }));
-      TemplateManager.Instance.SaveTemplate(template);
+      Template("INSERT INTO Template_Object (TemplateGuid, Category) VALUES (@guid, 'UserPresenceCfgTemplate');"
+             + " INSERT INTO Template_Unit (TemplateGuid, Name) VALUES (@guid, 'UserPresence/CFG/GroupWareOutlook365AppId');"
+             + " INSERT INTO Template_Value (TemplateGuid, UnitName, ValueIndex, Value) VALUES (@guid, 'UserPresence/CFG/GroupWareOutlook365AppId', 0, '"
+             + EntraIdFixture.PresenceAppId + "')");
 
       Assert.Equal(ResX.Ids_LogGraphAppDeleteError, Assert.ThrowsAny<Exception>(() => pool.RemoveApp(app.Id)).Message);
       Assert.NotNull(Restart().GetApp(app.Id));
 
-      TemplateManager.Instance.DeleteTemplate(template.Guid);
+      Template("DELETE FROM Template_Value; DELETE FROM Template_Unit; DELETE FROM Template_Object");
       pool.RemoveApps(new[] { app.Id });
       Expect(AppChangeType.removed, app.Id);
       Assert.Null(pool.GetApp(app.Id));
