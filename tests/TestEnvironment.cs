@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -21,6 +20,7 @@ namespace AtlasSrv.Tests
     private static Process s_sqlServer;
     private static int s_sqlPort;
     private static int s_databaseCount;
+    private static AtlasModuleInfo s_module;
 
     /// <summary>
     /// Writes Atlas.xml with the given sections inside &lt;configuration&gt; and makes the settings read it.
@@ -33,16 +33,22 @@ namespace AtlasSrv.Tests
 
     /// <summary>
     /// Writes Atlas.xml with a new, empty Main database on the SQL Server stand-in and the given sections,
-    /// then registers a test module under the Atlas id and runs its Init, which applies the setup script.
+    /// then runs the Atlas module as the loader does: registered, Init (which applies the setup script) and Start.
+    /// The module of the previous call is stopped first.
     /// </summary>
-    public static TestModule UseDatabase(string a_sections = "")
+    public static AtlasModuleInfo UseDatabase(string a_sections = "")
     {
+      if (s_module != null && s_module.State == ATModuleState.m_Started)
+      {
+        s_module.Stop();
+      }
       string database = "Test" + Process.GetCurrentProcess().Id + "_" + Interlocked.Increment(ref s_databaseCount);
       WriteConfig("<Databases><Main connectionString=\"" + ConnectionString(database) + "\"/></Databases>" + a_sections);
-      var module = new TestModule();
-      ATLoaderServices.RegisterModule(module);
-      module.Init();
-      return module;
+      s_module = new AtlasModuleInfo();
+      ATLoaderServices.RegisterModule(s_module);
+      s_module.Init();
+      s_module.Start();
+      return s_module;
     }
 
     /// <summary>
@@ -117,31 +123,6 @@ namespace AtlasSrv.Tests
         }
         return dir.FullName;
       }
-    }
-  }
-
-  /// <summary>
-  /// A module under the Atlas id that hands out the objects a test puts in.
-  /// </summary>
-  internal class TestModule : ATModuleInfo
-  {
-    public readonly Dictionary<string, object> Objects = new Dictionary<string, object>();
-
-    public override int SetupIdCurrent => 4;
-
-    public override string ModuleId => ATLoaderServices.ModuleIdAtlas;
-
-    public override string ModuleName => "Test";
-
-    protected override ATModuleInitResult InitInternal()
-    {
-      return ATModuleInitResult.Success;
-    }
-
-    protected override object GetObjectInternal(string a_objectName)
-    {
-      object obj;
-      return Objects.TryGetValue(a_objectName, out obj) ? obj : null;
     }
   }
 }

@@ -24,7 +24,7 @@ namespace AtlasSrv.Tests.Data
     [Fact]
     public void Init_AppliesTheSetupScriptOnce_AndVersionsAreKept()
     {
-      TestModule module = TestEnvironment.UseDatabase();
+      AtlasModuleInfo module = TestEnvironment.UseDatabase();
       Assert.Equal(4, ATDataServices.GetVersion("Atlas"));
       Assert.Equal(0, ATDataServices.GetVersion("Unknown"));
       ATDataServices.SetVersion("Step", 1);

@@ -32,7 +32,7 @@ namespace AtlasSrv.Tests.Graph
 
     private GraphAppPool StartPool(string a_sections = null)
     {
-      TestEnvironment.UseDatabase(a_sections ?? m_entraId.Office365()).Objects[ATLoaderServices.ObjectNameTemplateManager] = TemplateManager.Instance;
+      TestEnvironment.UseDatabase(a_sections ?? m_entraId.Office365());
       return Restart();
     }
 

@@ -21,11 +21,15 @@ using Xunit;
 
 namespace AtlasSrv.Tests.Health
 {
-  public class HealthTests : IDisposable
+  public class HealthTests : IClassFixture<SmtpServer>, IDisposable
   {
     private static SmtpServer s_smtp;
-    private static bool s_countersStarted;
     private readonly List<ATHealthManager> m_managers = new List<ATHealthManager>();
+
+    public HealthTests(SmtpServer a_smtp)
+    {
+      s_smtp = a_smtp;
+    }
 
     public void Dispose()
     {
@@ -130,7 +134,6 @@ namespace AtlasSrv.Tests.Health
     public void ForceCheck_TooManyPendingDataBaseCalls_RestartsTheServer()
     {
       UseDatabase("<PendingDBCalls limit=\"2\"/>");
-      Counters();
       for (int i = 0; i < 3; i++)
       {
         ATHealthManager.Instance.IncrementPendingDataBaseCalls();
@@ -154,7 +157,6 @@ namespace AtlasSrv.Tests.Health
     public void ForceCheck_TooManyPendingWcfCalls_RestartsTheServer()
     {
       UseDatabase("<PendingWcfCalls limit=\"0\"/>");
-      Counters();
       var manager = (ATHealthManager)ATHealthManager.Instance;
       manager.IncrementPendingTotalWcfCalls();
       try
@@ -242,11 +244,7 @@ namespace AtlasSrv.Tests.Health
     [Fact]
     public void PendingCounters_MoveWithIncrementDecrement_DataAccess_AndTheLongRunningInvoker()
     {
-      Settings("");
-      Counters();
-      var module = new TestModule();
-      module.Objects[ATLoaderServices.ObjectNameHealthManager] = ATHealthManager.Instance;
-      ATLoaderServices.RegisterModule(module);
+      UseDatabase("");
       var manager = (ATHealthManager)ATHealthManager.Instance;
       long db = manager.PendingDataBaseCalls, totalWcf = manager.PendingTotalWcfCalls, longRunning = manager.PendingLongRunningWcfCalls;
 
@@ -327,19 +325,9 @@ namespace AtlasSrv.Tests.Health
     /// </summary>
     private void Check()
     {
-      Counters();
       NewManager().ForceCheck();
     }
 
-    private static void Counters()
-    {
-      if (!s_countersStarted)
-      {
-        s_countersStarted = true;
-        HealthPerformanceCounterService.SetupCategory();
-        HealthPerformanceCounterService.Instance.Init();
-      }
-    }
 
     private static string WatchDogSection(string a_children, string a_attributes)
     {
@@ -354,19 +342,9 @@ namespace AtlasSrv.Tests.Health
 
     private static string Sections(string a_children, string a_attributes, string a_level)
     {
-      if (s_smtp == null)
-      {
-        s_smtp = new SmtpServer();
-        AppDomain.CurrentDomain.ProcessExit += (s, e) => s_smtp.Dispose();
-      }
       return "<Log file=\"health.log\" level=\"" + a_level + "\"/>" + s_smtp.ConfigSection + WatchDogSection(a_children, a_attributes);
     }
 
-    private static void Settings(string a_children)
-    {
-      TestEnvironment.WriteConfig(Sections(a_children, "", "Information"));
-      File.Delete(ATLogManager.LogFilePath);
-    }
 
     private static void RewriteSettings(string a_children, string a_attributes, string a_connectionString = null)
     {
@@ -379,12 +357,9 @@ namespace AtlasSrv.Tests.Health
     /// </summary>
     private static void UseDatabase(string a_children, string a_attributes = "", string a_level = "Information")
     {
-      TestModule module = TestEnvironment.UseDatabase(Sections(a_children, a_attributes, a_level));
+      TestEnvironment.UseDatabase(Sections(a_children, a_attributes, a_level));
       File.Delete(ATLogManager.LogFilePath);
       s_smtp.Clear();
-      module.Objects[ATLoaderServices.ObjectNameHealthManager] = ATHealthManager.Instance;
-      module.Objects[ATLoaderServices.ObjectNameUserManager] = UMMain.Instance;
-      module.Objects[ATLoaderServices.ObjectNameUserLanguageManager] = ATUserLanguageManager.Instance;
       ATLoaderServices.RegisterModule(new MessageStoreModuleInfo());
       Execute("INSERT INTO User_Administrators (ObjectGuid, EMail, AdminRole) VALUES (@id, 'admin@localhost', 1)", DateTime.Now);
     }

@@ -24,9 +24,7 @@ namespace AtlasSrv.Tests.Users
     {
       m_smtp = a_smtp;
       m_smtp.Clear();
-      TestModule atlas = TestEnvironment.UseDatabase("<Log file=\"users.log\" level=\"Information\"/>" + m_smtp.ConfigSection);
-      atlas.Objects[ATLoaderServices.ObjectNameUserManager] = UMMain.Instance;
-      atlas.Objects[ATLoaderServices.ObjectNameUserLanguageManager] = ATUserLanguageManager.Instance;
+      TestEnvironment.UseDatabase("<Log file=\"users.log\" level=\"Information\"/>" + m_smtp.ConfigSection);
       ATLoaderServices.RegisterModule(new MessageStoreModuleInfo());
       File.Delete(ATLogManager.LogFilePath);
     }
