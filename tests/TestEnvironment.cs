@@ -68,21 +68,11 @@ namespace AtlasSrv.Tests
     }
 
     /// <summary>
-    /// Starts a helper process that is ended with the test run and waits until it accepts connections on the port.
+    /// Starts a helper process and waits until it accepts connections on the port; its owner ends it.
     /// </summary>
     public static Process StartProcess(string a_file, string a_arguments, int a_port)
     {
       var process = Process.Start(new ProcessStartInfo(a_file, a_arguments) { UseShellExecute = false });
-      AppDomain.CurrentDomain.ProcessExit += (s, e) =>
-      {
-        try
-        {
-          process.Kill();
-        }
-        catch (InvalidOperationException)
-        {
-        }
-      };
       for (int i = 0; i < 200; i++)
       {
         try
