@@ -202,7 +202,7 @@ namespace AtlasSrv.Tests.Start
 
       new SignallerRebootServer().Signal();
 
-      for (int i = 0; i < 100 && m_module.CountStart < 2; i++)
+      for (int i = 0; i < 100 && (m_module.CountStart < 2 || m_module.State != ATModuleState.m_Started); i++)
       {
         Thread.Sleep(100);
       }
