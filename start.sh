@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts the XPhone Connect Server's Atlas module on this machine: builds it, starts the SQL Server stand-in,
 # the Entra ID sign-in stand-in and the SMTP server (aiosmtpd) in the background, then the server in the
-# foreground. Ctrl+C stops them all. Ports and addresses are those of src/Atlas.xml.
+# foreground, again each time it ends with the restart exit code (3). Ctrl+C stops them all. Ports and addresses
+# are those of src/Atlas.xml.
 set -e
 cd "$(dirname "$0")"
 run="$PWD/run"
@@ -21,4 +22,9 @@ for port in 14330 14340 2525; do
 done
 
 echo "Server running; log: src/bin/Debug/net48/Atlas.log; mails: $run/mail/new; Ctrl+C stops."
-mono src/bin/Debug/net48/AtlasSrv.exe
+code=3
+while [ "$code" -eq 3 ]; do
+  code=0
+  mono src/bin/Debug/net48/AtlasSrv.exe || code=$?
+done
+exit "$code"

@@ -11,7 +11,7 @@ CREATE TABLE Visualization_ActionLogging (
   IsAdmin bit NOT NULL
 );
 
--- Issue 4: users and mail
+-- Users and administrators
 CREATE TABLE User_Users (
   ObjectGuid uniqueidentifier NOT NULL PRIMARY KEY,
   Language nvarchar(10) NULL,
@@ -27,7 +27,7 @@ CREATE TABLE User_Administrators (
   Language nvarchar(10) NULL
 );
 
--- Issue 6: health manager
+-- Health manager: licences and satellite errors
 CREATE TABLE License_Installed (
   Id uniqueidentifier NOT NULL PRIMARY KEY,
   Product nvarchar(255) NOT NULL,
@@ -42,7 +42,7 @@ CREATE TABLE Satellite_Error (
   Reported datetime NOT NULL
 );
 
--- Issue 7: Graph
+-- Graph apps, settings and the templates that use them
 CREATE TABLE Graph_App (
   Id uniqueidentifier NOT NULL PRIMARY KEY,
   AppId nvarchar(255) NOT NULL UNIQUE,
@@ -84,7 +84,7 @@ CREATE TABLE Template_Value (
   PRIMARY KEY (TemplateGuid, UnitName, ValueIndex)
 );
 
--- Issue 8: start
+-- Directory
 CREATE TABLE Directory_Object (
   ObjectGuid uniqueidentifier NOT NULL PRIMARY KEY,
   ParentGuid uniqueidentifier NULL,

@@ -29,10 +29,16 @@ namespace CALBEREL.Atlas.Loader
     public const string ObjectNameUserWorkplaceManager = "UserWorkplaceManager";
     public const string ObjectNameWorkstationManager = "WorkstationManager";
 
+    /// <summary>
+    /// The exit code of a server that stopped to be started again.
+    /// </summary>
+    public const int ExitCodeRestart = 3;
+
     private const string LogCategory = "Atlas.LogCategory.Loader";
 
     private static readonly List<ATModuleInfo> s_modules = new List<ATModuleInfo>();
     private static readonly ManualResetEvent s_shutDown = new ManualResetEvent(false);
+    private static int s_exitCode;
 
     /// <summary>
     /// The server settings file: Atlas.xml beside the server.
@@ -79,11 +85,13 @@ namespace CALBEREL.Atlas.Loader
     }
 
     /// <summary>
-    /// Runs the registered modules: Init and Start each, wait until ShutDownServer or Ctrl+C, then Stop them.
+    /// Runs the registered modules: Init and Start each, wait until ShutDownServer, RestartServer or Ctrl+C, then Stop them.
+    /// Returns the process exit code: ExitCodeRestart after RestartServer, else 0.
     /// </summary>
     public static int Run()
     {
       s_shutDown.Reset();
+      s_exitCode = 0;
       Console.CancelKeyPress += (s, e) =>
       {
         e.Cancel = true;
@@ -104,7 +112,7 @@ namespace CALBEREL.Atlas.Loader
       s_shutDown.WaitOne();
       StopModules();
       WriteLog(ATLogLevel.Information, "Server stopped");
-      return 0;
+      return s_exitCode;
     }
 
     /// <summary>
@@ -117,7 +125,7 @@ namespace CALBEREL.Atlas.Loader
     }
 
     /// <summary>
-    /// Stops and starts the modules again in this process after the delay.
+    /// Stops the modules after the delay and ends the server with ExitCodeRestart, for its start to run it again.
     /// </summary>
     public static void RestartServer(bool a_force, TimeSpan a_delay)
     {
@@ -125,9 +133,10 @@ namespace CALBEREL.Atlas.Loader
       var thread = new Thread(() =>
       {
         Thread.Sleep(a_delay);
+        s_exitCode = ExitCodeRestart;
+        WriteLog(ATLogLevel.Information, "Server stops for a restart (exit code " + ExitCodeRestart + ")");
         StopModules();
-        StartModules();
-        WriteLog(ATLogLevel.Information, "Server restarted");
+        s_shutDown.Set();
       });
       thread.IsBackground = true;
       thread.Start();
@@ -162,7 +171,7 @@ namespace CALBEREL.Atlas.Loader
 
     private static void StopModules()
     {
-      foreach (ATModuleInfo module in Modules.Reverse())
+      foreach (ATModuleInfo module in Modules.Reverse().Where(m => m.State != ATModuleState.m_Stopped))
       {
         try
         {

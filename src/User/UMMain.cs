@@ -9,12 +9,14 @@ namespace CALBEREL.Atlas.User
 {
   /// <summary>
   /// The user manager: the users (table User_Users) and administrators (table User_Administrators) of the server.
-  /// It keeps no cache and holds no deleted users (a deleted user's row is gone), so every query reads the database.
+  /// It holds no deleted users (a deleted user's row is gone) and every query reads the database; only the administrators
+  /// last read are kept, for the alerts that are mailed while the database cannot be read.
   /// </summary>
   public class UMMain : IATUserManager, IATGeneralSettings
   {
     private static readonly object s_lock = new object();
     private static UMMain s_instance;
+    private List<ATAdministrator> m_adminsLastRead;
 
     private UMMain()
     {
@@ -79,11 +81,25 @@ namespace CALBEREL.Atlas.User
     }
 
     /// <summary>
-    /// All administrators with their e-mail address and settings.
+    /// All administrators with their e-mail address and settings; those last read where the database cannot be read.
     /// </summary>
     public IEnumerable<ATAdministrator> AdminQueryAll()
     {
       var admins = new List<ATAdministrator>();
+      try
+      {
+        ReadAdmins(admins);
+      }
+      catch (SqlException) when (m_adminsLastRead != null)
+      {
+        return m_adminsLastRead;
+      }
+      m_adminsLastRead = admins;
+      return admins;
+    }
+
+    private static void ReadAdmins(List<ATAdministrator> a_admins)
+    {
       using (ATDataConnection connection = ATDataServices.GetDBConnection())
       using (connection.StartDataAccess(true))
       using (SqlCommand command = connection.SqlConnection.CreateCommand())
@@ -93,13 +109,12 @@ namespace CALBEREL.Atlas.User
         {
           while (reader.Read())
           {
-            admins.Add(new ATAdministrator(new ATGuid(reader.GetGuid(0)),
-                                           reader.IsDBNull(1) ? null : reader.GetString(1),
-                                           (ATAdministratorRoleEnum)reader.GetInt32(2)));
+            a_admins.Add(new ATAdministrator(new ATGuid(reader.GetGuid(0)),
+                                             reader.IsDBNull(1) ? null : reader.GetString(1),
+                                             (ATAdministratorRoleEnum)reader.GetInt32(2)));
           }
         }
       }
-      return admins;
     }
 
     /// <summary>

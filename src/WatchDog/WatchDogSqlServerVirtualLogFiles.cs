@@ -7,7 +7,7 @@ namespace CALBEREL.Atlas.WatchDog
 {
   /// <summary>
   /// Watches the count of virtual log files of a database's transaction log against its limit (WatchDog/VirtualLogFiles limit)
-  /// while the health manager's CheckVirtualLogFiles is on.
+  /// while the health manager's CheckVirtualLogFiles is on; a database that cannot be read gives no signalling.
   /// </summary>
   class WatchDogSqlServerVirtualLogFiles : IWatchDog
   {
@@ -51,11 +51,19 @@ namespace CALBEREL.Atlas.WatchDog
         }
 
         int count;
-        using (connection.StartDataAccess(true))
-        using (var command = connection.SqlConnection.CreateCommand())
+        try
         {
-          command.CommandText = "SELECT COUNT(*) FROM sys.dm_db_log_info(DB_ID())";
-          count = Convert.ToInt32(command.ExecuteScalar());
+          using (connection.StartDataAccess(true))
+          using (var command = connection.SqlConnection.CreateCommand())
+          {
+            command.CommandText = "SELECT COUNT(*) FROM sys.dm_db_log_info(DB_ID())";
+            count = Convert.ToInt32(command.ExecuteScalar());
+          }
+        }
+        catch (Exception)
+        {
+          // the connection watchdog reports a database that cannot be read
+          return WatchDogData.CreateNoSignalling();
         }
 
         if (count <= m_limit)

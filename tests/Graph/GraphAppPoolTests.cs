@@ -115,7 +115,7 @@ namespace AtlasSrv.Tests.Graph
       Assert.Equal("Presence renamed", restarted.GetApp(app.Id.ToString()).Displayname);
       Assert.Equal("Calendars", restarted.GetApp(new ATGuid(calendar.Id)).Description);
       calendar.Id = Guid.NewGuid();
-      Assert.Throws<ArgumentException>(() => pool.UpdateApp(calendar));
+      Assert.Equal("A Graph app with the id " + new ATGuid(calendar.Id) + " does not exist.", Assert.Throws<ArgumentException>(() => pool.UpdateApp(calendar)).Message);
     }
 
     [Fact]

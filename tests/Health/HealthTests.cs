@@ -74,7 +74,7 @@ namespace AtlasSrv.Tests.Health
       Assert.Equal(new[] { "ATHealthManager_Scheduled:2//" }, other.Calls);
       Assert.True(manager.IsSafeMode);
       Assert.Equal(new[] { "ChangeSafeMode:" + ResX.Ids_LogChangeLogEnterSafeMode }, ChangeLog());
-      WaitForMails("safe mode", 2);
+      Assert.All(WaitForMails("safe mode", 2), body => Assert.DoesNotContain("XP_DB", body));
 
       RewriteSettings("", "MinFreeMBSafeMode=\"0\" MinFreeMBUnscheduledCleanUp=\"0\"");
       manager.CleanUp(null);
@@ -98,15 +98,16 @@ namespace AtlasSrv.Tests.Health
     }
 
     [Fact]
-    public void ForceCheck_DatabaseNotReachable_ReachesTheConnectionSignaller()
+    public void ForceCheck_DatabaseNotReachable_MailsTheConnectionAlertToTheAdminsReadWhileItWasUp()
     {
       UseDatabase("");
+      ((IATUserManager)ATLoaderServices.GetObject(ATLoaderServices.ModuleIdAtlas, ATLoaderServices.ObjectNameUserManager)).AdminQueryAll();
       string connection = ATServices.Config.GetString("Databases/Main", "connectionString", null);
       RewriteSettings("", "", connection.Replace("Data Source=127.0.0.1," + ConnectionPort(connection), "Connect Timeout=1;Data Source=127.0.0.1," + TestEnvironment.FreePort()));
       Check();
 
+      Assert.Contains("The connection to database", WaitForMails("SQL Server connection problem", 1)[0]);
       WaitForLog("SignallerAdminAlertSqlServerConnection.Signal");
-      WaitForLog("[XP_DB_INFO]");
     }
 
     [Fact]
@@ -142,7 +143,8 @@ namespace AtlasSrv.Tests.Health
       {
         Check();
         WaitForLog(ResX.Ids_LogWatchdogPendingDBCallsLimitReached(3, 2));
-        WaitForLog("Server restart in");
+        WaitForLog("Server stops for a restart (exit code " + ATLoaderServices.ExitCodeRestart + ")");
+        WaitForLog("Module Atlas stopped");
       }
       finally
       {
@@ -163,7 +165,8 @@ namespace AtlasSrv.Tests.Health
       {
         Check();
         WaitForLog(ResX.Ids_LogWatchdogPendingWcfCallsLimitReached(1, 0));
-        WaitForLog("Server restart in");
+        WaitForLog("Server stops for a restart (exit code " + ATLoaderServices.ExitCodeRestart + ")");
+        WaitForLog("Module Atlas stopped");
       }
       finally
       {
@@ -178,7 +181,8 @@ namespace AtlasSrv.Tests.Health
       Check();
 
       WaitForLog(ResX.Ids_LogWatchdogThreadpoolWorkerThreadLimitReached(1000000));
-      WaitForLog("Server restart in");
+      WaitForLog("Server stops for a restart (exit code " + ATLoaderServices.ExitCodeRestart + ")");
+      WaitForLog("Module Atlas stopped");
     }
 
     [Fact]
@@ -231,7 +235,7 @@ namespace AtlasSrv.Tests.Health
     }
 
     [Fact]
-    public void GetWarnings_ListsTheDiskAndDatabaseWarnings()
+    public void GetWarnings_ListsTheDiskAndDatabaseWarnings_AndTheConnectionWhileTheDatabaseIsDown()
     {
       UseDatabase("<System requiredHardDiscSize=\"100\"/><SqlServer minRequiredFreeMB=\"20000\"/>");
       List<ATHealthWarning> warnings = NewManager().GetWarnings();
@@ -239,6 +243,13 @@ namespace AtlasSrv.Tests.Health
       Assert.Equal(2, warnings.Count);
       Assert.Contains(warnings, w => w.ShortMessage.StartsWith("Database '" + DatabaseName() + "'"));
       Assert.Contains(warnings, w => w.ShortMessage.Contains("100 % required"));
+
+      string connection = ATServices.Config.GetString("Databases/Main", "connectionString", null);
+      RewriteSettings("<System requiredHardDiscSize=\"100\"/>", "", connection.Replace("Data Source=127.0.0.1," + ConnectionPort(connection), "Connect Timeout=1;Data Source=127.0.0.1," + TestEnvironment.FreePort()));
+      warnings = NewManager().GetWarnings();
+
+      Assert.Equal(2, warnings.Count);
+      Assert.Contains(warnings, w => w.ShortMessage.StartsWith("No connection to database"));
     }
 
     [Fact]

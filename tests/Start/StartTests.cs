@@ -153,6 +153,14 @@ namespace AtlasSrv.Tests.Start
       Init();
       string user = DirGuid(50);
       Execute("INSERT INTO User_Users (ObjectGuid, Account, XmppDomain, XmppAddress) VALUES ('" + user + "', 'anna', 'example.com', 'anna@example.com')");
+      // a case-variant pair, an exact duplicate and a user without XMPP domain keep their addresses
+      string[] kept = { "bert@example.com", "Bert@Example.com", "carl@example.com", "carl@example.com", "dora" };
+      for (int i = 0; i < kept.Length; i++)
+      {
+        string[] parts = kept[i].Split('@');
+        Execute("INSERT INTO User_Users (ObjectGuid, Account, XmppDomain, XmppAddress) VALUES ('" + DirGuid(60 + i) + "', '" + parts[0] + "', "
+                + (parts.Length > 1 ? "'" + parts[1] + "'" : "NULL") + ", '" + kept[i] + "')");
+      }
       Execute("INSERT INTO Meeting (Id, Provider, Qualifier) VALUES ('" + DirGuid(51) + "', 'anna@example.com', 'anna@example.com')");
       Execute("INSERT INTO Journal (Id, XmppAddress) VALUES ('" + DirGuid(52) + "', 'anna@example.com')");
       Execute("INSERT INTO IM_Member (Id, MemberInfo) VALUES ('" + DirGuid(53) + "', 'anna@example.com')");
@@ -160,7 +168,11 @@ namespace AtlasSrv.Tests.Start
       m_module.Start();
 
       string guidAddress = user + "@xphone";
-      Assert.Equal(guidAddress, Execute("SELECT XmppAddress FROM User_Users", true));
+      Assert.Equal(guidAddress, Execute("SELECT XmppAddress FROM User_Users WHERE ObjectGuid = '" + user + "'", true));
+      for (int i = 0; i < kept.Length; i++)
+      {
+        Assert.Equal(kept[i], Execute("SELECT XmppAddress FROM User_Users WHERE ObjectGuid = '" + DirGuid(60 + i) + "'", true));
+      }
       Assert.Equal(guidAddress, Execute("SELECT Provider FROM Meeting", true));
       Assert.Equal(guidAddress, Execute("SELECT Qualifier FROM Meeting", true));
       Assert.Equal(guidAddress, Execute("SELECT XmppAddress FROM Journal", true));
@@ -172,7 +184,7 @@ namespace AtlasSrv.Tests.Start
       WriteConfig("<Users RollbackXmppUpgrade=\"true\"/>");
       m_module.Start();
 
-      Assert.Equal("anna@example.com", Execute("SELECT XmppAddress FROM User_Users", true));
+      Assert.Equal("anna@example.com", Execute("SELECT XmppAddress FROM User_Users WHERE ObjectGuid = '" + user + "'", true));
       Assert.Equal("anna@example.com", Execute("SELECT Provider FROM Meeting", true));
       Assert.Equal("anna@example.com", Execute("SELECT XmppAddress FROM Journal", true));
       Assert.Equal(1, ATDataServices.GetVersion("XmppUpgradeV8"));
@@ -195,19 +207,24 @@ namespace AtlasSrv.Tests.Start
     }
 
     [Fact]
-    public void RebootSignal_RestartsTheModule()
+    public void RebootSignal_StopsTheModules_AndTheRunEndsWithTheRestartCode()
     {
-      Init();
-      m_module.Start();
-
-      new SignallerRebootServer().Signal();
-
-      for (int i = 0; i < 100 && (m_module.CountStart < 2 || m_module.State != ATModuleState.m_Started); i++)
+      WriteConfig("");
+      ATLoaderServices.RegisterModule(m_module);
+      int exitCode = -1;
+      var run = new Thread(() => exitCode = ATLoaderServices.Run());
+      run.Start();
+      for (int i = 0; i < 300 && m_module.State != ATModuleState.m_Started; i++)
       {
         Thread.Sleep(100);
       }
-      Assert.Equal(2, m_module.CountStart);
-      Assert.Equal(ATModuleState.m_Started, m_module.State);
+
+      new SignallerRebootServer().Signal();
+
+      Assert.True(run.Join(TimeSpan.FromSeconds(30)));
+      Assert.Equal(ATLoaderServices.ExitCodeRestart, exitCode);
+      Assert.Equal(ATModuleState.m_Stopped, m_module.State);
+      Assert.Equal(1, m_module.CountStart);
     }
   }
 }

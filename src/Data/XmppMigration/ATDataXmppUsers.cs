@@ -25,14 +25,14 @@ namespace CALBEREL.Atlas.Data.XmppMigration
     public string Diagnostic { get; private set; }
 
     /// <summary>
-    /// Loads the users of the Main database (a_connection: unused, the Main database is read).
+    /// Loads the users of the Main database that have an account and an XMPP domain (a_connection: unused, the Main database is read).
     /// </summary>
     public void InitFromDB(object a_connection, bool a_rollback)
     {
       m_users.Clear();
       using (ATDataConnection connection = ATDataServices.GetDBConnection())
       using (connection.StartDataAccess(true))
-      using (var command = new SqlCommand("SELECT ObjectGuid, Account, XmppDomain FROM User_Users WHERE Account IS NOT NULL", connection.SqlConnection))
+      using (var command = new SqlCommand("SELECT ObjectGuid, Account, XmppDomain FROM User_Users WHERE Account IS NOT NULL AND XmppDomain IS NOT NULL", connection.SqlConnection))
       using (SqlDataReader reader = command.ExecuteReader())
       {
         while (reader.Read())
@@ -48,7 +48,8 @@ namespace CALBEREL.Atlas.Data.XmppMigration
     }
 
     /// <summary>
-    /// Checks that no two users share an address; with a_logInvalid each shared address is logged.
+    /// Checks that no two users share an address (compared case-insensitively); the users that share one are left out,
+    /// so they keep their address. With a_logInvalid each shared address is logged.
     /// </summary>
     public ATOperationResult ValidateXmppAddressesByUsersLoaded(object a_connection, bool a_logInvalid)
     {
@@ -56,6 +57,7 @@ namespace CALBEREL.Atlas.Data.XmppMigration
                                    .Where(g => g.Count() > 1)
                                    .Select(g => g.Key)
                                    .ToList();
+      m_users.RemoveAll(u => shared.Contains(u.XmppAddressOld, StringComparer.OrdinalIgnoreCase));
       if (a_logInvalid)
       {
         shared.ForEach(a => m_log.WARNING("XMPP address used by several users: " + a));

@@ -298,7 +298,7 @@ namespace CALBEREL.Atlas.GraphAppPool
                     }
                     else
                     {
-                        ArgumentException argEx = new ArgumentException(ResX.Ids_Ex_graph_GraphAppPool_IdAlreadyExists(a_updatedApp.Id));
+                        ArgumentException argEx = new ArgumentException(ResX.Ids_Ex_graph_GraphAppPool_AppCredentialDoesNotExist(a_updatedApp.Id));
                         LoggingServices.Instance.ERROR(argEx);
                         throw argEx;
                     }

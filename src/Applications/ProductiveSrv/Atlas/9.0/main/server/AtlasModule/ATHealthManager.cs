@@ -353,8 +353,10 @@ namespace CALBEREL.Atlas.HealthManagement
         {
             Dictionary<string, string> replacements = new Dictionary<string, string>();
             bool isFirst = true;
+            var i = 0;
             foreach (var safeModeResult in safeModeResults)
             {
+                i++;
                 if (isFirst)
                 {
                     replacements.Add("[XP_DB_INFO]", ResX.Ids_LogWatchdogEnterSafeMode(Environment.MachineName));
@@ -364,6 +366,14 @@ namespace CALBEREL.Atlas.HealthManagement
                 replacements.Add(GetKeyFree(isFirst), safeModeResult.AvailableFreeMb.ToString());
                 replacements.Add(GetKeyUsed(isFirst), Convert.ToInt32(safeModeResult.UsedMb).ToString());
                 isFirst = false;
+            }
+
+            if (i == 1)
+            {
+                replacements.Add(GetKeyDbName(false), string.Empty);
+                replacements.Add(GetKeyLimit(false), string.Empty);
+                replacements.Add(GetKeyFree(false), string.Empty);
+                replacements.Add(GetKeyUsed(false), string.Empty);
             }
             return replacements;
         }
