@@ -102,8 +102,7 @@ namespace AtlasSrv.Tests.Health
     {
       UseDatabase("");
       ((IATUserManager)ATLoaderServices.GetObject(ATLoaderServices.ModuleIdAtlas, ATLoaderServices.ObjectNameUserManager)).AdminQueryAll();
-      string connection = ATServices.Config.GetString("Databases/Main", "connectionString", null);
-      RewriteSettings("", "", connection.Replace("Data Source=127.0.0.1," + ConnectionPort(connection), "Connect Timeout=1;Data Source=127.0.0.1," + TestEnvironment.FreePort()));
+      RewriteSettings("", "", UnreachableConnectionString());
       Check();
 
       Assert.Contains("The connection to database", WaitForMails("SQL Server connection problem", 1)[0]);
@@ -143,8 +142,7 @@ namespace AtlasSrv.Tests.Health
       {
         Check();
         WaitForLog(ResX.Ids_LogWatchdogPendingDBCallsLimitReached(3, 2));
-        WaitForLog("Server stops for a restart (exit code " + ATLoaderServices.ExitCodeRestart + ")");
-        WaitForLog("Module Atlas stopped");
+        WaitForRestart();
       }
       finally
       {
@@ -165,8 +163,7 @@ namespace AtlasSrv.Tests.Health
       {
         Check();
         WaitForLog(ResX.Ids_LogWatchdogPendingWcfCallsLimitReached(1, 0));
-        WaitForLog("Server stops for a restart (exit code " + ATLoaderServices.ExitCodeRestart + ")");
-        WaitForLog("Module Atlas stopped");
+        WaitForRestart();
       }
       finally
       {
@@ -181,8 +178,7 @@ namespace AtlasSrv.Tests.Health
       Check();
 
       WaitForLog(ResX.Ids_LogWatchdogThreadpoolWorkerThreadLimitReached(1000000));
-      WaitForLog("Server stops for a restart (exit code " + ATLoaderServices.ExitCodeRestart + ")");
-      WaitForLog("Module Atlas stopped");
+      WaitForRestart();
     }
 
     [Fact]
@@ -244,8 +240,7 @@ namespace AtlasSrv.Tests.Health
       Assert.Contains(warnings, w => w.ShortMessage.StartsWith("Database '" + DatabaseName() + "'"));
       Assert.Contains(warnings, w => w.ShortMessage.Contains("100 % required"));
 
-      string connection = ATServices.Config.GetString("Databases/Main", "connectionString", null);
-      RewriteSettings("<System requiredHardDiscSize=\"100\"/>", "", connection.Replace("Data Source=127.0.0.1," + ConnectionPort(connection), "Connect Timeout=1;Data Source=127.0.0.1," + TestEnvironment.FreePort()));
+      RewriteSettings("<System requiredHardDiscSize=\"100\"/>", "", UnreachableConnectionString());
       warnings = NewManager().GetWarnings();
 
       Assert.Equal(2, warnings.Count);
@@ -412,9 +407,23 @@ namespace AtlasSrv.Tests.Health
       return SqlServerServices.GetDataBaseName("Main");
     }
 
-    private static string ConnectionPort(string a_connectionString)
+    /// <summary>
+    /// The Main connection string pointed at a port where no database listens, with a short connect timeout.
+    /// </summary>
+    private static string UnreachableConnectionString()
     {
-      return a_connectionString.Split(';').First(p => p.StartsWith("Data Source")).Split(',')[1];
+      string connection = ATServices.Config.GetString("Databases/Main", "connectionString", null);
+      string port = connection.Split(';').First(p => p.StartsWith("Data Source")).Split(',')[1];
+      return connection.Replace("Data Source=127.0.0.1," + port, "Connect Timeout=1;Data Source=127.0.0.1," + TestEnvironment.FreePort());
+    }
+
+    /// <summary>
+    /// Waits until the loader stopped the Atlas module to end the server with the restart exit code.
+    /// </summary>
+    private static void WaitForRestart()
+    {
+      WaitForLog("Server stops for a restart (exit code " + ATLoaderServices.ExitCodeRestart + ")");
+      WaitForLog("Module Atlas stopped");
     }
 
     private static void WaitFor(Func<bool> a_condition, int a_seconds = 30)
