@@ -252,8 +252,8 @@ namespace CALBEREL.Atlas
 
                 PerformanceCounter[] pcs =
                 {
-                    m_healthPendingDatabaseCalls, m_healthTotalProcessorTime, m_healthTotalProcessor10,
-                    m_healthPendingTotalWcfCalls, m_healthPendingLongRunningWcfCalls
+                    m_healthPendingDatabaseCalls, m_healthTotalProcessorTime, m_healthTotalProcessorBase, m_healthTotalProcessor10,
+                    m_healthTotalProcessor10Base, m_healthPendingTotalWcfCalls, m_healthPendingLongRunningWcfCalls, m_totalProcessorTime
                 };
 
                 foreach (PerformanceCounter pc in pcs)

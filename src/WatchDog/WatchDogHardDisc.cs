@@ -45,7 +45,7 @@ namespace CALBEREL.Atlas.WatchDog
       string free = ResourceServices.ToSize(drive.AvailableFreeSpace);
       var data = new WatchDogData(SignallerKind.AdminAlert,
                                   ResX.Ids_LogWatchdogHardDiscSizeReached(m_driveName, free, ResourceServices.ToSize(drive.TotalSize), percent,
-                                                                          ResourceServices.ToSize(m_hardDiscServices.GetMinRequiredMegaBytes(drive.TotalSize))),
+                                                                          ResourceServices.ToSize((long)ResourceServices.MegabytesToBytes(m_hardDiscServices.GetMinRequiredMegaBytes(drive.TotalSize)))),
                                   ResX.Ids_LogWatchdogHardDiscSizeReachedShort(m_driveName, free, percent));
       data.XmlMailConfigKey = AdminAlertMailConfigKeys.HdSize;
       data.HealthClientResourceName = m_driveName;

@@ -101,7 +101,7 @@ namespace AtlasSrv.Tests.Graph
 
       app.Displayname = "Presence renamed";
       pool.UpdateApp(app);
-      Expect(AppChangeType.modified, Guid.Parse(EntraIdFixture.PresenceAppId));
+      Expect(AppChangeType.modified, app.Id);
 
       EfGraphApp calendar = App(EntraIdFixture.CalendarAppId, EntraIdFixture.CalendarSecret, "Calendar");
       calendar.Id = Guid.NewGuid();
@@ -109,11 +109,14 @@ namespace AtlasSrv.Tests.Graph
       Expect(AppChangeType.added, calendar.Id);
       calendar.Description = "Calendars";
       pool.AddOrUpdate(calendar);
-      Expect(AppChangeType.modified, Guid.Parse(EntraIdFixture.CalendarAppId));
+      Expect(AppChangeType.modified, calendar.Id);
 
       GraphAppPool restarted = Restart();
       Assert.Equal("Presence renamed", restarted.GetApp(app.Id.ToString()).Displayname);
       Assert.Equal("Calendars", restarted.GetApp(new ATGuid(calendar.Id)).Description);
+      calendar.AppId = EntraIdFixture.PresenceAppId;
+      Assert.ThrowsAny<Exception>(() => pool.UpdateApp(calendar));
+      Assert.Equal("Calendars", Restart().GetApp(new ATGuid(calendar.Id)).Description);
       calendar.Id = Guid.NewGuid();
       Assert.Equal("A Graph app with the id " + new ATGuid(calendar.Id) + " does not exist.", Assert.Throws<ArgumentException>(() => pool.UpdateApp(calendar)).Message);
     }
@@ -145,6 +148,7 @@ namespace AtlasSrv.Tests.Graph
 
       GraphAppCredentials app = pool.RequestApp(needsPresence);
       Assert.Equal(presence.Id, app.Id.Guid);
+      Expect(AppChangeType.requested, presence.Id);
       Assert.Equal("Calendar", pool.RequestApp(new GraphAppRequirements(new GraphPermission("Calendars.Read"))).DisplayName);
       Assert.Null(pool.RequestApp(new GraphAppRequirements(new GraphPermission("Mail.Send"))));
 
@@ -153,6 +157,12 @@ namespace AtlasSrv.Tests.Graph
       pool.ReleaseThrottledApp(app.Id, TimeSpan.FromSeconds(2));
       Assert.Null(pool.RequestApp(needsPresence));
       Thread.Sleep(2100);
+      Assert.Equal(presence.Id, pool.RequestApp(needsPresence).Id.Guid);
+
+      // A sign-in that fails for now keeps the permissions the app had.
+      string connection = ATServices.Config.GetString("Databases/Main", "connectionString", null);
+      TestEnvironment.WriteConfig("<Databases><Main connectionString=\"" + connection + "\"/></Databases><Office365 useDebugSettings=\"false\" loginUrl=\"http://127.0.0.1:"
+        + TestEnvironment.FreePort() + "\"/>");
       Assert.Equal(presence.Id, pool.RequestApp(needsPresence).Id.Guid);
     }
 

@@ -88,13 +88,21 @@ namespace AtlasSrv.Tests.Health
     public void ForceCheck_HardDiscBelowRequiredPercentage_MailsTheAdminAlert()
     {
       UseDatabase("<System requiredHardDiscSize=\"100\"/>");
+      // A clean-up that comes after the stop leaves the watchdogs stopped.
+      ATHealthManager stopped = NewManager();
+      stopped.Stop();
+      stopped.CleanUp(null);
+      stopped.ForceCheck();
+      Assert.Empty(s_smtp.WaitForMails(1, 3000));
       Check();
 
       string body = WaitForMails("hard disk and database storage alert", 1)[0];
-      Assert.Contains("at least 100 %", body);
+      string totalUnit = ResourceServices.ToSize(new DriveInfo(AppDomain.CurrentDomain.BaseDirectory).TotalSize).Split(' ')[1];
+      Assert.Matches(@"at least 100 % \([0-9.,]+ " + totalUnit + @"\)", body);
       Assert.Contains(ResX.Ids_LogWatchdogNoProblems, body);
       WaitForLog("SignallerAdminAlert.Signal");
       WaitForChangeLog("ChangeSafeMode:" + ResX.Ids_LogChangeLogUnscheduledCleanUp);
+
     }
 
     [Fact]

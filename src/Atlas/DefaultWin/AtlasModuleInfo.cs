@@ -254,12 +254,12 @@ namespace CALBEREL.Atlas
               int minorVersion = fileVersionInfo.FileMinorPart;
               int buildNumber = fileVersionInfo.FileBuildPart;
               int privateNumber = fileVersionInfo.ProductPrivatePart;
-              if ((majorVersion == 3 || minorVersion == 5) && buildNumber < 30729)
+              if ((majorVersion == 3 && minorVersion == 5) && buildNumber < 30729)
               {
                 EventLog log = new EventLog("", ".", "XPhone Connect Server");
                 log.WriteEntry(ResX.Ids_NoDotNetHotFixInstalled, EventLogEntryType.Warning);
               }
-              else if ((majorVersion == 3 || minorVersion == 5) && (buildNumber == 30729) && privateNumber < 4174)
+              else if ((majorVersion == 3 && minorVersion == 5) && (buildNumber == 30729) && privateNumber < 4174)
               {
                 EventLog log = new EventLog("", ".", "XPhone Connect Server");
                 log.WriteEntry(ResX.Ids_NoDotNetHotFixInstalled, EventLogEntryType.Warning);

@@ -147,7 +147,7 @@ namespace CALBEREL.Atlas
                 catch (Exception ex)
                 {
 
-                    if (ex.IsTransactionDeadLock() && retryCounter <= 4)
+                    if (ex.IsTransactionDeadLock() && retryCounter < 4)
                     {
                         retry = true;
                         ++retryCounter;

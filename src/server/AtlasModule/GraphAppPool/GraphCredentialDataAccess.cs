@@ -131,6 +131,7 @@ namespace CALBEREL.Atlas.GraphAppPool
                 catch (Exception e)
                 {
                     LoggingServices.Instance.ERROR(ResX.Ids_Ex_graph_GraphCredentialDataAccess_Error(e));
+                    throw;
                 }
             }
         }
@@ -155,6 +156,7 @@ namespace CALBEREL.Atlas.GraphAppPool
                 catch (Exception e)
                 {
                     LoggingServices.Instance.ERROR(ResX.Ids_Ex_graph_GraphCredentialDataAccess_Error(e));
+                    throw;
                 }
             }
         }
@@ -178,7 +180,6 @@ namespace CALBEREL.Atlas.GraphAppPool
                         // we have to store the created timestamp of this object
                         // if we want to update
                         t_dbSet.EmRemove(t_context, t_efDbApp);
-                        t_context.SaveChanges();
                         var t_efApp = GraphAppCredentials.ToEfGraphApp(a_app);
                         t_efApp.Created = t_efDbApp.Created;
                         t_efApp.Changed = a_changed;

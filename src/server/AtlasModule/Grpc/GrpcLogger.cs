@@ -69,6 +69,12 @@ namespace CALBEREL.Atlas.Grpc
         #endregion
 
 
+        /// <summary>
+        /// The writer of the text file logger created last; closed before the next one opens.
+        /// </summary>
+        private static StreamWriter s_fileWriter;
+
+
         #region Constructors
 
         /// <summary>
@@ -423,8 +429,9 @@ namespace CALBEREL.Atlas.Grpc
                             return null;
                         }
 
-                        var fileLogger = new StreamWriter(sOutputFullpath) { AutoFlush = true };
-                        return new global::Grpc.Core.Logging.TextWriterLogger(fileLogger);
+                        s_fileWriter?.Dispose();
+                        s_fileWriter = new StreamWriter(sOutputFullpath) { AutoFlush = true };
+                        return new global::Grpc.Core.Logging.TextWriterLogger(s_fileWriter);
                     
                     case LoggerOutputType.Console:
                         return new ConsoleLogger ();

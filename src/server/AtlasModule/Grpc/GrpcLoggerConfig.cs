@@ -46,7 +46,7 @@ namespace CALBEREL.Atlas.Grpc
 
 		#region Members
 
-        private static GrpcLoggerConfig s_instance;
+        private static volatile GrpcLoggerConfig s_instance;
 		private static readonly object s_lock = new object();
 		protected readonly object m_lock = new object();
 
@@ -83,8 +83,9 @@ namespace CALBEREL.Atlas.Grpc
 				{
 					if (s_instance == null)
 					{
-						s_instance = new GrpcLoggerConfig();
-						s_instance.Initialize();
+						GrpcLoggerConfig config = new GrpcLoggerConfig();
+						config.Initialize();
+						s_instance = config;
 					}
 					s = s_instance;
 				}
@@ -432,8 +433,9 @@ namespace CALBEREL.Atlas.Grpc
             if (0 == string.Compare(sValue, "yes", true))
             {
                 bValue = true;
+                return true;
             }
-            return true;
+            return 0 == string.Compare(sValue, "false", true) || 0 == string.Compare(sValue, "no", true);
 		}
 
 		protected static bool toNumber(string sparse, int nDefault, out int nNumber)
@@ -447,7 +449,7 @@ namespace CALBEREL.Atlas.Grpc
             {
                 // remove prefix "0x" and process as hexa
                 sToProcess = sparse.Substring(2);
-                if (int.TryParse(sToProcess, out nTemp))
+                if (int.TryParse(sToProcess, System.Globalization.NumberStyles.HexNumber, null, out nTemp))
                 {
                     nNumber = Convert.ToInt32 (sToProcess, 16);
                     return true;
@@ -534,10 +536,11 @@ namespace CALBEREL.Atlas.Grpc
             string sValue = null;
             try
             {
-                RegistryKey rkey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, rview);
-                RegistryKey skey = rkey.OpenSubKey(@"SOFTWARE\CALBEREL\XPhoneServer");
-
-                sValue = (string)skey.GetValue("InstallDir", "");
+                using (RegistryKey rkey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, rview))
+                using (RegistryKey skey = rkey.OpenSubKey(@"SOFTWARE\CALBEREL\XPhoneServer"))
+                {
+                    sValue = (string)skey.GetValue("InstallDir", "");
+                }
 
                 sError = null;
             }

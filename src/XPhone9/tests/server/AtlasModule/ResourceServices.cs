@@ -6,7 +6,7 @@ namespace CALBEREL.Atlas
     {
         public static double BytesToMegabytes(long bytes)
         {
-            return bytes / 1024.0f / 1024.0f;
+            return bytes / 1024.0 / 1024.0;
         }
 
         public static double MegabytesToBytes(long mb)
@@ -16,7 +16,7 @@ namespace CALBEREL.Atlas
 
         public static double KilobytesToMegabytes(long kb)
         {
-            return kb / 1024.0f;
+            return kb / 1024.0;
         }
 
         public static String ToSize(Int64 bytesSource)

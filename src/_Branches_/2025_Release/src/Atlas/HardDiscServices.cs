@@ -52,13 +52,13 @@ namespace CALBEREL.Atlas
 		{
 			long onePercentInBytes = totalSizeInBytes / 100;
 			long minRequiredBytes = onePercentInBytes * GetPercentRequiredHardDiscSize();
-			return minRequiredBytes;
+			return (long)ResourceServices.BytesToMegabytes(minRequiredBytes);
 		}
 
 		public double GetUsedMegaBytes(string driveName)
 		{
 			DriveInfo driveInfo = new DriveInfo(driveName);
-			return driveInfo.TotalSize - driveInfo.TotalFreeSpace;
+			return ResourceServices.BytesToMegabytes(driveInfo.TotalSize - driveInfo.TotalFreeSpace);
 		}
 	}
 }

@@ -262,7 +262,7 @@ namespace CALBEREL.Atlas
                 }
                 const int DATABASE_SERVER_EXPRESS_RESERVE_MEMORY = 512;
                 bool expressServerEnoughAvailableMemory = SqlServerServices.HasExpressServerEnoughAvailableMemory(_requiredMb, DATABASE_SERVER_EXPRESS_RESERVE_MEMORY);
-                return expressServerEnoughAvailableMemory;
+                return !expressServerEnoughAvailableMemory;
             }
 
             public string Message
@@ -332,8 +332,7 @@ namespace CALBEREL.Atlas
         public List<ATHealthResource> GetAllResourcesFromClient(string clientName)
         {
             List<ATHealthResource> resources = new List<ATHealthResource>();
-            ClientNamesToRequiredResources.TryGetValue(clientName, out resources);
-            return resources;
+            return ClientNamesToRequiredResources.TryGetValue(clientName, out resources) ? resources : new List<ATHealthResource>();
         }
     }
 

@@ -294,7 +294,7 @@ namespace CALBEREL.Atlas.GraphAppPool
                         m_appsCache[a_updatedApp.Id.Guid] = a_updatedApp;
 
                         LoggingServices.Instance.INFO(ResX.Ids_Log_graph_GraphAppPool_AppCredentialUpdated(a_updatedApp.Id, a_updatedApp.AppId, a_updatedApp.DisplayName));
-                        OnAppChanged(new AppChangedEventArgs(a_updatedApp.AppId, AppChangeType.modified));
+                        OnAppChanged(new AppChangedEventArgs(a_updatedApp.Id, AppChangeType.modified));
                     }
                     else
                     {
@@ -433,7 +433,7 @@ namespace CALBEREL.Atlas.GraphAppPool
                         GraphAppCredentials returnApp = (GraphAppCredentials)kvp.Value.Clone();
 
                         LoggingServices.Instance.INFO(ResX.Ids_Log_graph_GraphAppPool_AppCredentialRequested(returnApp.Id, returnApp.AppId, returnApp.DisplayName));
-                        OnAppChanged(new AppChangedEventArgs(returnApp.AppId, AppChangeType.requested));
+                        OnAppChanged(new AppChangedEventArgs(returnApp.Id, AppChangeType.requested));
                         return returnApp;
                     }
                 }
@@ -464,6 +464,8 @@ namespace CALBEREL.Atlas.GraphAppPool
             catch (Exception ex)
             {
                 LoggingServices.Instance.ERROR(ResX.Ids_Ex_graph_GraphAppPool_UpdateAndSavePermissionsOfAppCredentialFailed(a_app.Id, a_app.AppId, a_app.DisplayName, ex));
+                // Keep the permissions known so far; a failed sign-in does not take them away.
+                resultingApplicationPermissions = a_app.PermissionsScope?.Permissions ?? resultingApplicationPermissions;
             }
 
             return resultingApplicationPermissions;
@@ -528,7 +530,7 @@ namespace CALBEREL.Atlas.GraphAppPool
                         }
                     }
 
-                    foreach (GraphAppCredentials graphApp in appsWithUpdatedPermissions)
+                    foreach (GraphAppCredentials graphApp in appsWithUpdatedPermissions.Where(a => a.Id != _debugAtlasXmlGraphAppEntryId))
                     {
                         // Do not save in DB on every read.
                         UpdateApp(graphApp);

@@ -85,6 +85,7 @@ namespace CALBEREL.Atlas.HealthManagement
                     {
                         _isCleanUpRunning = false;
                         ((Log.IATLog)LoggingServices.Instance).ERROR(ex, null);
+                        ScheduledCleanUp();
                     }
                 }, _cancelScheduledCleanUpToken);
             }
@@ -343,8 +344,11 @@ namespace CALBEREL.Atlas.HealthManagement
             }
             finally
             {
-                //Start watch-dogs even if an exception occurs.
-                _watchDogs.Start();
+                //Start watch-dogs even if an exception occurs, but not after the manager was stopped.
+                if (!_clients.IsStopped)
+                {
+                    _watchDogs.Start();
+                }
             }
         }
 
