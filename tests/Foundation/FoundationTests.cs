@@ -49,7 +49,7 @@ namespace AtlasSrv.Tests.Foundation
 
       TestEnvironment.WriteConfig("<WatchDog><System requiredHardDiscSize=\"100\"/></WatchDog>");
       Assert.True(services.IsRequiredHardDiscSizeExceeded(drive));
-      Assert.Equal(drive.TotalSize / 100 * 100, services.GetMinRequiredMegaBytes(drive.TotalSize));
+      Assert.Equal(drive.TotalSize / 100 * 100 / (1024 * 1024), services.GetMinRequiredMegaBytes(drive.TotalSize));
     }
 
     [Fact]
