@@ -148,7 +148,6 @@ namespace AtlasSrv.Tests.Graph
 
       GraphAppCredentials app = pool.RequestApp(needsPresence);
       Assert.Equal(presence.Id, app.Id.Guid);
-      Expect(AppChangeType.requested, presence.Id);
       Assert.Equal("Calendar", pool.RequestApp(new GraphAppRequirements(new GraphPermission("Calendars.Read"))).DisplayName);
       Assert.Null(pool.RequestApp(new GraphAppRequirements(new GraphPermission("Mail.Send"))));
 

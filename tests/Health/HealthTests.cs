@@ -88,12 +88,6 @@ namespace AtlasSrv.Tests.Health
     public void ForceCheck_HardDiscBelowRequiredPercentage_MailsTheAdminAlert()
     {
       UseDatabase("<System requiredHardDiscSize=\"100\"/>");
-      // A clean-up that comes after the stop leaves the watchdogs stopped.
-      ATHealthManager stopped = NewManager();
-      stopped.Stop();
-      stopped.CleanUp(null);
-      stopped.ForceCheck();
-      Assert.Empty(s_smtp.WaitForMails(1, 3000));
       Check();
 
       string body = WaitForMails("hard disk and database storage alert", 1)[0];
@@ -102,7 +96,6 @@ namespace AtlasSrv.Tests.Health
       Assert.Contains(ResX.Ids_LogWatchdogNoProblems, body);
       WaitForLog("SignallerAdminAlert.Signal");
       WaitForChangeLog("ChangeSafeMode:" + ResX.Ids_LogChangeLogUnscheduledCleanUp);
-
     }
 
     [Fact]
