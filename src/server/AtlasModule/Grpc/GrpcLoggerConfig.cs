@@ -451,7 +451,7 @@ namespace CALBEREL.Atlas.Grpc
                 sToProcess = sparse.Substring(2);
                 if (int.TryParse(sToProcess, System.Globalization.NumberStyles.HexNumber, null, out nTemp))
                 {
-                    nNumber = Convert.ToInt32 (sToProcess, 16);
+                    nNumber = nTemp;
                     return true;
                 }
             }

@@ -331,7 +331,7 @@ namespace CALBEREL.Atlas
 
         public List<ATHealthResource> GetAllResourcesFromClient(string clientName)
         {
-            List<ATHealthResource> resources = new List<ATHealthResource>();
+            List<ATHealthResource> resources;
             return ClientNamesToRequiredResources.TryGetValue(clientName, out resources) ? resources : new List<ATHealthResource>();
         }
     }
