@@ -10,7 +10,7 @@ namespace CALBEREL.Atlas
     /// <summary>
     /// Calls each handler of the event on its own: an exception in one is logged and does not stop the others.
     /// </summary>
-    public static void SaveInvoke<T>(EventHandler<T> a_handler, object a_sender, T a_args)
+    public static void SafeInvoke<T>(EventHandler<T> a_handler, object a_sender, T a_args)
     {
       if (a_handler == null)
       {

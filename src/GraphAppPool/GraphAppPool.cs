@@ -75,7 +75,7 @@ namespace CALBEREL.Atlas.GraphAppPool
                 var authorizationRedirectUrl =
                     confFileReader.ReadDataString("//configuration/Office365/App/Authorization/@redirectUrl", "");
                 // New Cred
-                var newCred = new GraphAppCredentials(new GraphAppCredentials(new EfGraphApp()
+                return new GraphAppCredentials(new GraphAppCredentials(new EfGraphApp()
                 {
                     AppId = appGuid.Guid.ToString(),
                     AuthorizationRedirectUrl = authorizationRedirectUrl,
@@ -87,7 +87,6 @@ namespace CALBEREL.Atlas.GraphAppPool
                     Id = appGuid.Guid,
                     Tenant = tenant,
                 }));
-                return newCred;
             }
             catch (Exception)
             {
@@ -101,13 +100,13 @@ namespace CALBEREL.Atlas.GraphAppPool
             {
                 try
                 {
-                    GraphAppCredentials properAtlasXmlApp = TryLoadAppCredentialFromXML();
+                    GraphAppCredentials xmlDebugApp = TryLoadAppCredentialFromXML();
 
-                    if (properAtlasXmlApp != null)
+                    if (xmlDebugApp != null)
                     {
-                        _debugAtlasXmlGraphAppEntryId = properAtlasXmlApp.Id;
+                        _debugAtlasXmlGraphAppEntryId = xmlDebugApp.Id;
 
-                        m_appsCache[properAtlasXmlApp.AppId.Guid] = properAtlasXmlApp;
+                        m_appsCache[xmlDebugApp.AppId.Guid] = xmlDebugApp;
                     }
 
                     // DB Cred
@@ -146,7 +145,7 @@ namespace CALBEREL.Atlas.GraphAppPool
                         return;
                     }
 
-                    ATCSServices.SaveInvoke<AppChangedEventArgs>(handler, this, e);
+                    ATCSServices.SafeInvoke<AppChangedEventArgs>(handler, this, e);
                 });
             }
         }
@@ -341,13 +340,13 @@ namespace CALBEREL.Atlas.GraphAppPool
             RemoveApp(a_id, templates);
         }
 
-        public void RemoveApps(Guid[] a_removeApp)
+        public void RemoveApps(Guid[] a_appIds)
         {
             var templates = GetTemplateManager()?.Query(ATTemplateQueryParam.atAll, "");
 
-            foreach (Guid cid in a_removeApp)
+            foreach (Guid appId in a_appIds)
             {
-                RemoveApp(cid, templates);
+                RemoveApp(appId, templates);
             }
         }
 
@@ -421,7 +420,7 @@ namespace CALBEREL.Atlas.GraphAppPool
 
                 foreach (KeyValuePair<Guid, GraphAppCredentials> kvp in m_appsCache)
                 {
-                    GraphAppCredentials app = (GraphAppCredentials)kvp.Value;
+                    GraphAppCredentials app = kvp.Value;
 
                     // We are only interested in app credentials that are free and not throttled, 
                     // and that also have the required permissions
@@ -571,15 +570,15 @@ namespace CALBEREL.Atlas.GraphAppPool
 
             try
             {
-                foreach (ATTemplate att in a_templates)
+                foreach (ATTemplate template in a_templates)
                 {
-                    if (att.Category == "UserPresenceCfgTemplate")
+                    if (template.Category == "UserPresenceCfgTemplate")
                     {
-                        ATTemplateUnit att1 = att.Units["UserPresence/CFG/GroupWareOutlook365AppId"];
+                        ATTemplateUnit appIdUnit = template.Units["UserPresence/CFG/GroupWareOutlook365AppId"];
 
-                        if (att1 != null && att1.Values != null && att1.Values.Count > 0 && Guid.TryParse(att1.Values[0], out Guid tempGuid) && tempGuid == a_appId.Guid)
+                        if (appIdUnit != null && appIdUnit.Values != null && appIdUnit.Values.Count > 0 && Guid.TryParse(appIdUnit.Values[0], out Guid configuredAppGuid) && configuredAppGuid == a_appId.Guid)
                         {
-                            a_templateGuid = att.Guid;
+                            a_templateGuid = template.Guid;
 
                             return true;
                         }

@@ -18,7 +18,7 @@ namespace CALBEREL.Atlas.GraphAppPool
         private const string defaultListenerHost = "0.0.0.0";
 
         private GraphSettings m_webhookInformation;
-        private static readonly object m_singeltonLock = new object();
+        private static readonly object m_singletonLock = new object();
         private static readonly object m_settingsAccessLock = new object();
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace CALBEREL.Atlas.GraphAppPool
         {
             get
             {
-                lock (m_singeltonLock)
+                lock (m_singletonLock)
                 {
                     if (m_instance == null)
                     {
@@ -61,11 +61,11 @@ namespace CALBEREL.Atlas.GraphAppPool
                 try
                 {
                     m_webhookInformation = null;
-                    EfGraphSettings notification = GraphSettingsDataAccess.GetSettings();
+                    EfGraphSettings dbSettings = GraphSettingsDataAccess.GetSettings();
 
-                    if (notification != null)
+                    if (dbSettings != null)
                     {
-                        m_webhookInformation = ParseGraphSettings(notification);
+                        m_webhookInformation = ParseGraphSettings(dbSettings);
                     }
 
                     if (m_webhookInformation == null)
@@ -174,21 +174,21 @@ namespace CALBEREL.Atlas.GraphAppPool
             }
         }
 
-        internal static GraphSettings ParseGraphSettings(EfGraphSettings a_dbNotification)
+        internal static GraphSettings ParseGraphSettings(EfGraphSettings a_dbSettings)
         {
-            if (!a_dbNotification.NotificationsListenerPort.HasValue)
+            if (!a_dbSettings.NotificationsListenerPort.HasValue)
             {
                 throw new ArgumentException(ResX.Ids_Ex_graph_GraphSettingsManager_NoListenerPortDefined);
             }
 
             return new GraphSettings()
             {
-                Id = new ATGuid(a_dbNotification.Id),
-                WebhookListenerActivated = a_dbNotification.NotificationsActivated,
-                NotificationUrl = a_dbNotification.NotificationsUrl ?? string.Empty,
-                Domain = a_dbNotification.Domain ?? string.Empty,
-                WebhookListenerPort = a_dbNotification.NotificationsListenerPort.GetValueOrDefault(-1),
-                WebhookListenerHost = a_dbNotification.NotificationsListenerHost
+                Id = new ATGuid(a_dbSettings.Id),
+                WebhookListenerActivated = a_dbSettings.NotificationsActivated,
+                NotificationUrl = a_dbSettings.NotificationsUrl ?? string.Empty,
+                Domain = a_dbSettings.Domain ?? string.Empty,
+                WebhookListenerPort = a_dbSettings.NotificationsListenerPort.GetValueOrDefault(-1),
+                WebhookListenerHost = a_dbSettings.NotificationsListenerHost
             };
         }
 

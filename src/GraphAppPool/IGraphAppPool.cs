@@ -36,7 +36,7 @@ namespace CALBEREL.Atlas.GraphAppPool
 
         void RemoveApp(Guid a_id);
 
-        void RemoveApps(Guid[] a_removeApp);
+        void RemoveApps(Guid[] a_appIds);
 
         GraphAppEvalutationResult TestGraphAppConfiguration(String a_appId, String a_clientSecret, String a_tenant, String a_redirectUrl, String a_appName);
     }
