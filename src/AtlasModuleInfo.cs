@@ -137,8 +137,7 @@ namespace CALBEREL.Atlas
 
     private void InitializeGrpcLogging()
     {
-      var grpcLoggerConfig = GrpcLoggerConfig.Instance;
-      GrpcLogger.ConfigureLogging(grpcLoggerConfig);
+      GrpcLogger.ConfigureLogging(GrpcLoggerConfig.Instance);
     }
 
     protected override void StartInternal()
@@ -151,8 +150,7 @@ namespace CALBEREL.Atlas
 
       if (CountStart == 1)
       {
-        var list = new Assembly[] { typeof(AtlasModuleInfo).Assembly };
-        DistributeAssemblyInfos(list);
+        DistributeAssemblyInfos(new Assembly[] { typeof(AtlasModuleInfo).Assembly });
       }
 
       // Security (V6) update needs to be done AFTER the upgrade!
@@ -181,7 +179,7 @@ namespace CALBEREL.Atlas
       var containerManager = ContainerManager.Instance;
       var userManager = UMMain.Instance;
       var userLanguageManager = ATUserLanguageManager.Instance;
-      var licenseManager2n = ATLicenseServer.Instance;
+      var licenseServer = ATLicenseServer.Instance;
       var workstationManager = ATWorkstationManager.Instance;
 
       ATStunTurnSettingsManager.Instance.Start();
@@ -456,10 +454,10 @@ namespace CALBEREL.Atlas
     {
       try
       {
-        Microsoft.Win32.RegistryKey hklm = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\CALBEREL\XPhoneServer");
-        if (hklm != null)
+        Microsoft.Win32.RegistryKey xphoneServerKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\CALBEREL\XPhoneServer");
+        if (xphoneServerKey != null)
         {
-          string productvalue = hklm.GetValue("Product30") as string;
+          string productvalue = xphoneServerKey.GetValue("Product30") as string;
           if (productvalue == "vdir")
           {
             return true;
@@ -575,8 +573,8 @@ namespace CALBEREL.Atlas
 
         if (version <= 1)
         {
-          roleGuids.Add(ATGuid.Parse("00000000-0000-0000-0000-000000000325")); // RoleAssistant
-          roleGuids.Add(ATGuid.Parse("00000000-0000-0000-0000-000000000326")); // RoleTeamMember
+          roleGuids.Add(ATServices.RoleAssistant);
+          roleGuids.Add(ATServices.RoleTeamMember);
 
           version = 2;
           ATLogManager.WriteLog(new ATLogEntryData(ATLogLevel.Information, "Atlas.LogCategory.Loader",
@@ -734,13 +732,13 @@ namespace CALBEREL.Atlas
       }
       catch (Exception ex)
       {
-        string str = ex.Message;
+        string message = ex.Message;
         if (ex.InnerException != null)
         {
-          str = str + " (" + ex.InnerException.Message + ")";
+          message = message + " (" + ex.InnerException.Message + ")";
         }
 
-        ATLogManager.WriteLog(new ATLogEntryData(ATLogLevel.Error, "Atlas.LogCategory.Loader", "V6 Upgrade Exception, action '" + action + "': " + str));
+        ATLogManager.WriteLog(new ATLogEntryData(ATLogLevel.Error, "Atlas.LogCategory.Loader", "V6 Upgrade Exception, action '" + action + "': " + message));
         ATLoaderServices.ShutDownServer();
       }
     }
@@ -924,13 +922,13 @@ namespace CALBEREL.Atlas
       }
       catch (Exception ex)
       {
-        string str = ex.Message;
+        string message = ex.Message;
         if (ex.InnerException != null)
-          str = str + " (" + ex.InnerException.Message + ")";
+          message = message + " (" + ex.InnerException.Message + ")";
 
         bool forceUpgrade = ATServices.Config.GetBool("Users", "ForceXmppUpgrade", true);
         ATLogManager.WriteLog(new ATLogEntryData(ATLogLevel.Error, "Atlas.LogCategory.Loader", $"XmppUpgradeV8({action}) failed, time={watch?.Elapsed}, " +
-          $"shutDownServer={forceUpgrade}: {str}{Environment.NewLine}{ex}"));
+          $"shutDownServer={forceUpgrade}: {message}{Environment.NewLine}{ex}"));
         
         if (forceUpgrade)
         {
@@ -948,9 +946,7 @@ namespace CALBEREL.Atlas
     {
       if (a_dictObj.PropertyNames.Contains(a_propertyName) == true)
       {
-        string val = ((StringCollection)a_dictObj.Properties[a_propertyName].Values)[0];
-
-        return val;
+        return a_dictObj.Properties[a_propertyName].Values[0];
       }
 
       return string.Empty;
@@ -960,7 +956,7 @@ namespace CALBEREL.Atlas
     {
       if (a_dictObj.PropertyNames.Contains(a_propertyName) == true)
       {
-        string val = ((StringCollection)a_dictObj.Properties[a_propertyName].Values)[0];
+        string val = a_dictObj.Properties[a_propertyName].Values[0];
         ATGuid guidVal;
         if (ATGuid.TryParse(val, out guidVal))
         {
@@ -978,9 +974,9 @@ namespace CALBEREL.Atlas
         if (a_dictObj.PropertyNames.Contains(a_propertyName) == true)
         {
           ATDirectoryProperty dictProp = a_dictObj.Properties[a_propertyName];
-          if (dictProp != (ATDirectoryProperty)null)
+          if (dictProp != null)
           {
-            ((StringCollection)dictProp.Values)[0] = a_val.ToString();
+            dictProp.Values[0] = a_val.ToString();
             ATDirectoryServices.WriteProperty(a_dictObj.ObjectGuid, dictProp);
           }
         }
