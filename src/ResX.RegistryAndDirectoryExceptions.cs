@@ -1123,7 +1123,7 @@ namespace CALBEREL.Atlas {
 
         /// <summary>
         ///    Ruft eine übersetzte Zeichenfolge ab, die in allen Threads dieser statischen Instanz gilt.
-        ///    NamespaceDirectoryModifiedException.
+        ///    ATDirectoryModifiedException.
         /// </summary>
         public static string Ids_Ex_ATDirectoryModifiedException(object arg0) {
             return global::CALBEREL.Atlas.Resource.ATResourceServices.Format(@"AtlasSrv", "ids_ex_ATDirectoryModifiedException", new object[] {
@@ -1131,7 +1131,7 @@ namespace CALBEREL.Atlas {
         }
 
         /// <summary>
-        ///    Ruft den ResourceString ab, der NamespaceDirectoryModifiedException enthält.
+        ///    Ruft den ResourceString ab, der ATDirectoryModifiedException enthält.
         /// </summary>
         public static global::CALBEREL.Atlas.Resource.ATResourceString Ids_Ex_ATDirectoryModifiedExceptionObj(object arg0) {
             return new global::CALBEREL.Atlas.Resource.ATResourceString(@"AtlasSrv", "ids_ex_ATDirectoryModifiedException", new object[] {
@@ -1140,7 +1140,7 @@ namespace CALBEREL.Atlas {
 
         /// <summary>
         ///    Ruft eine übersetzte Zeichenfolge ab, die in allen Threads dieser statischen Instanz gilt.
-        ///    NamespaceDirectoryNotReadException.
+        ///    ATDirectoryNotReadException.
         /// </summary>
         public static string Ids_Ex_ATDirectoryNotReadException(object arg0) {
             return global::CALBEREL.Atlas.Resource.ATResourceServices.Format(@"AtlasSrv", "ids_ex_ATDirectoryNotReadException", new object[] {
@@ -1148,7 +1148,7 @@ namespace CALBEREL.Atlas {
         }
 
         /// <summary>
-        ///    Ruft den ResourceString ab, der NamespaceDirectoryNotReadException enthält.
+        ///    Ruft den ResourceString ab, der ATDirectoryNotReadException enthält.
         /// </summary>
         public static global::CALBEREL.Atlas.Resource.ATResourceString Ids_Ex_ATDirectoryNotReadExceptionObj(object arg0) {
             return new global::CALBEREL.Atlas.Resource.ATResourceString(@"AtlasSrv", "ids_ex_ATDirectoryNotReadException", new object[] {
