@@ -262,7 +262,7 @@ namespace CALBEREL.Atlas
 
         public IEnumerable<IWatchDog> GetWatchDogs(ATHealthResourceKind a_kind)
         {
-            return _watchDogs.Where(a_d => a_d.ResourceKind == a_kind);
+            return _watchDogs.Where(watchDog => watchDog.ResourceKind == a_kind);
         }
     }
 }

@@ -45,18 +45,18 @@ namespace CALBEREL.Atlas.HealthManagement
         private void ScheduledCleanUp()
         {
             _isCleanUpRunning = false;
-            DateTime scheduledCleanUpTimeToday = DateTime.Now;
+            DateTime now = DateTime.Now;
             DateTime scheduledCleanUpTime = this.ScheduledCleanUpTime;
-            DateTime scheduledCleanUpDateTime = new DateTime(scheduledCleanUpTimeToday.Year, scheduledCleanUpTimeToday.Month, scheduledCleanUpTimeToday.Day, scheduledCleanUpTime.Hour, scheduledCleanUpTime.Minute, 0);
+            DateTime scheduledCleanUpDateTime = new DateTime(now.Year, now.Month, now.Day, scheduledCleanUpTime.Hour, scheduledCleanUpTime.Minute, 0);
             TimeSpan diffToCleanUp;
             if (scheduledCleanUpDateTime > DateTime.Now)
             {
-                diffToCleanUp = scheduledCleanUpDateTime - scheduledCleanUpTimeToday;
+                diffToCleanUp = scheduledCleanUpDateTime - now;
             }
             else
             {
                 scheduledCleanUpDateTime = scheduledCleanUpDateTime.AddDays(1);
-                diffToCleanUp = scheduledCleanUpDateTime - scheduledCleanUpTimeToday;
+                diffToCleanUp = scheduledCleanUpDateTime - now;
             }
 
             try
@@ -68,23 +68,23 @@ namespace CALBEREL.Atlas.HealthManagement
                         Stopwatch totalTime = new Stopwatch();
                         totalTime.Start();
                         _isCleanUpRunning = true;
-                        ((IHealthManager)this).CleanUp(null);
+                        CleanUp(null);
                         //Scheduled cleanup index reorganization
-                        var timeSpanPure = totalTime.Elapsed;
+                        var cleanUpTimeSpan = totalTime.Elapsed;
                         if (IsIndexReorganizationActivated)
                         {
                             SqlServerServices.ReorganizeIndexes();
                         }
                         totalTime.Stop();
-                        var reorgTimeSpan = totalTime.Elapsed - timeSpanPure;
-                        LoggingServices.Instance.LOG_INFO(Log.ATLogEventType.Health, "ATHealthManager.ScheduledCleanUp", ResX.Ids_CleanUpSummaryObj(Math.Floor(totalTime.Elapsed.TotalMinutes), totalTime.Elapsed.Seconds, Math.Floor(timeSpanPure.TotalMinutes), timeSpanPure.Seconds, Math.Floor(reorgTimeSpan.TotalMinutes), reorgTimeSpan.Seconds));
+                        var reorgTimeSpan = totalTime.Elapsed - cleanUpTimeSpan;
+                        LoggingServices.Instance.LOG_INFO(Log.ATLogEventType.Health, "ATHealthManager.ScheduledCleanUp", ResX.Ids_CleanUpSummaryObj(Math.Floor(totalTime.Elapsed.TotalMinutes), totalTime.Elapsed.Seconds, Math.Floor(cleanUpTimeSpan.TotalMinutes), cleanUpTimeSpan.Seconds, Math.Floor(reorgTimeSpan.TotalMinutes), reorgTimeSpan.Seconds));
                         _isCleanUpRunning = false;
                         ScheduledCleanUp();
                     }
                     catch (Exception ex)
                     {
                         _isCleanUpRunning = false;
-                        ((Log.IATLog)LoggingServices.Instance).ERROR(ex, null);
+                        LoggingServices.Instance.ERROR(ex, null);
                         ScheduledCleanUp();
                     }
                 }, _cancelScheduledCleanUpToken);
@@ -92,7 +92,7 @@ namespace CALBEREL.Atlas.HealthManagement
             catch (Exception ex)
             {
                 _isCleanUpRunning = false;
-                ((Log.IATLog)LoggingServices.Instance).ERROR(ex, null);
+                LoggingServices.Instance.ERROR(ex, null);
             }
         }
 
@@ -249,7 +249,7 @@ namespace CALBEREL.Atlas.HealthManagement
 
                 if (unscheduledCleanUpResults.Any(r => r.IsLimitUnderRun)) //Cancel cleanup if we have enough free space
                 {
-                    EMailServices.SendEMail("AdminAlertEnterSafeMode", GetEMailDataUnscheduledCleanUp(unscheduledCleanUpResults));
+                    EMailServices.SendEMail(EMailServices.TemplateEnterSafeMode, GetEMailDataUnscheduledCleanUp(unscheduledCleanUpResults));
 
                     //Get data bases with issues.
                     List<Tuple<ATHealthResourceKind, string>> dataBasesToCleanUp = new List<Tuple<ATHealthResourceKind, string>>();
@@ -329,7 +329,7 @@ namespace CALBEREL.Atlas.HealthManagement
                 {
                     if (_isSafeMode)
                     {
-                        EMailServices.SendEMail("AdminAlertEnterSafeMode", GetEMailDataEnterSafeMode(safeModeResults));
+                        EMailServices.SendEMail(EMailServices.TemplateEnterSafeMode, GetEMailDataEnterSafeMode(safeModeResults));
                         LoggingServices.WriteToChangeLog(LoggingServices.ChangeLogActions.ChangeSafeMode, ResX.Ids_LogChangeLogEnterSafeMode);
                     }
                     else
@@ -363,7 +363,7 @@ namespace CALBEREL.Atlas.HealthManagement
                 i++;
                 if (isFirst)
                 {
-                    replacements.Add("[XP_DB_INFO]", ResX.Ids_LogWatchdogEnterSafeMode(Environment.MachineName));
+                    replacements.Add(AdminAlertMailConfigKeys.DbInfoText, ResX.Ids_LogWatchdogEnterSafeMode(Environment.MachineName));
                 }
                 replacements.Add(GetKeyDbName(isFirst), SqlServerServices.GetDataBaseName(safeModeResult.DbIdentifier));
                 replacements.Add(GetKeyLimit(isFirst), safeModeResult.MinFreeMb.ToString());
@@ -393,7 +393,7 @@ namespace CALBEREL.Atlas.HealthManagement
                 i++;
                 if (isFirst)
                 {
-                    replacements.Add("[XP_DB_INFO]", ResX.Ids_LogWatchdogUnscheduledCleanUp(Environment.MachineName));
+                    replacements.Add(AdminAlertMailConfigKeys.DbInfoText, ResX.Ids_LogWatchdogUnscheduledCleanUp(Environment.MachineName));
                 }
                 replacements.Add(GetKeyDbName(isFirst), SqlServerServices.GetDataBaseName(checkResult.DbIdentifier));
                 replacements.Add(GetKeyLimit(isFirst), checkResult.MinFreeMb.ToString());
@@ -417,25 +417,25 @@ namespace CALBEREL.Atlas.HealthManagement
 
         private string GetKeyDbName(bool isFirst)
         {
-            return isFirst ? "[XP_DB_NAME_1]" : "[XP_DB_NAME_2]";
+            return isFirst ? AdminAlertMailConfigKeys.DbName1 : AdminAlertMailConfigKeys.DbName2;
         }
 
 
         private string GetKeyLimit(bool isFirst)
         {
-            return isFirst ? "[XP_DB_LIMIT_1]" : "[XP_DB_LIMIT_2]";
+            return isFirst ? AdminAlertMailConfigKeys.DbLimit1 : AdminAlertMailConfigKeys.DbLimit2;
         }
 
 
         private string GetKeyFree(bool isFirst)
         {
-            return isFirst ? "[XP_DB_FREE_1]" : "[XP_DB_FREE_2]";
+            return isFirst ? AdminAlertMailConfigKeys.DbFree1 : AdminAlertMailConfigKeys.DbFree2;
         }
 
 
         private string GetKeyUsed(bool isFirst)
         {
-            return isFirst ? "XP_DB_USED_1" : "XP_DB_USED_2";
+            return isFirst ? AdminAlertMailConfigKeys.DbUsed1 : AdminAlertMailConfigKeys.DbUsed2;
         }
 
 
@@ -454,15 +454,13 @@ namespace CALBEREL.Atlas.HealthManagement
             var requiredResourcesHD = GetEMailTextRequiredResources(clientToRequiredResources, ATHealthResourceKind.HardDriveStoragePath);
             var notReleasedResourcesHD = GetEMailTextUnreleasedResources(clientsToCleanUpResult, ATHealthResourceKind.HardDriveStoragePath);
 
-            var replacements = new Dictionary<string, string>()
+            return new Dictionary<string, string>()
                                    {
-                                       { "[XP_REQUIRED_RESOURCES_DB]", requiredResourcesDB },
-                                       { "[XP_REQUIRED_RESOURCES_HD]", requiredResourcesHD },
-                                       { "[XP_NOT_RELEASED_CLIENTS_DB]", notReleasedResourcesDB },
-                                       { "[XP_NOT_RELEASED_CLIENTS_HD]", notReleasedResourcesHD }
+                                       { AdminAlertMailConfigKeys.RequiredResourcesDataBase, requiredResourcesDB },
+                                       { AdminAlertMailConfigKeys.RequiredResourcesHardDisc, requiredResourcesHD },
+                                       { AdminAlertMailConfigKeys.NotReleasedClientsDataBase, notReleasedResourcesDB },
+                                       { AdminAlertMailConfigKeys.NotReleasedClientsHardDisc, notReleasedResourcesHD }
                                    };
-
-            return replacements;
         }
 
 
@@ -474,8 +472,8 @@ namespace CALBEREL.Atlas.HealthManagement
                 string client = clientToResources.Key;
                 if (clientToRequiredResources[client].Count > 0)
                 {
-                    List<ATHealthResource> ls = clientToRequiredResources[client];
-                    ls.Where(r => r.ResourceKind == kind).ForEach(r =>
+                    List<ATHealthResource> requiredResources = clientToRequiredResources[client];
+                    requiredResources.Where(r => r.ResourceKind == kind).ForEach(r =>
                     {
                         if (r.SizeInMb != null)
                         {
@@ -587,7 +585,7 @@ namespace CALBEREL.Atlas.HealthManagement
                 });
             });
 
-            LoggingServices.Instance.LOG_WARNING(Log.ATLogEventType.Health, "ATHealthManager.CleanUp", ResX.Ids_LogWatchdogSomeClientsCouldNotReleaseResourcesObj(msg.ToString()));
+            LoggingServices.Instance.LOG_WARNING(Log.ATLogEventType.Health, LoggingServices.SourceCleanUp, ResX.Ids_LogWatchdogSomeClientsCouldNotReleaseResourcesObj(msg.ToString()));
         }
 
 
@@ -685,8 +683,7 @@ namespace CALBEREL.Atlas.HealthManagement
                     WatchDog.WatchDogData result = a_dog.Check();                   
                     if (result.IsSignallingRequired)
                     {
-                        ATHealthWarning warning = new ATHealthWarning(result.Message, result.ShortMessage);
-                        warnings.Add(warning);
+                        warnings.Add(new ATHealthWarning(result.Message, result.ShortMessage));
                     }
                 });
 

@@ -4,7 +4,7 @@ namespace CALBEREL.Atlas.HealthManagement {
     public interface IHealthManager : IATHealthManager {
         void Start ();
 
-        void CleanUp (List<System.Tuple<ATHealthResourceKind, string>> resourceNamesToResourceTypes);
+        void CleanUp (List<System.Tuple<ATHealthResourceKind, string>> resourcesResponsibleForCleanUp);
 
         void Stop ();
 

@@ -23,15 +23,15 @@ namespace CALBEREL.Atlas.Signaller
 			if (_signalOncePerDay.SignalledToday())
 				return;
 
-			EMailServices.SendEMail("AdminAlertExpiringLicenses", Message());
-			LoggingServices.Instance.LOG_ERROR((ATLogEventType)(int)EMailJobChecker.JobValidityCheckResult.LogAndMailType, "SignallerAdminAlertExpiringLicenses.Signal", GetConcatenedMessages());
+			EMailServices.SendEMail(EMailServices.TemplateAdminAlertExpiringLicenses, GetPlaceHolderDictionary());
+			LoggingServices.Instance.LOG_ERROR((ATLogEventType)EMailJobChecker.JobValidityCheckResult.LogAndMailType, "SignallerAdminAlertExpiringLicenses.Signal", GetConcatenedMessages());
 			LoggingServices.WriteToChangeLog(LoggingServices.ChangeLogActions.ExpiringLicense, ResX.Ids_LogChangeLogExpiringLicense);
 			_signalOncePerDay.Signalled();
 		}
 
-		private Dictionary<string, string> Message()
+		private Dictionary<string, string> GetPlaceHolderDictionary()
 		{
-			return new Dictionary<string, string> { { "[XP_EXPIRING_LICENSES]", AddLineBreaksBetweenMessages(GetData().Where(ExpiringLicense)) } };
+			return new Dictionary<string, string> { { AdminAlertMailConfigKeys.ExpiringLicenses, AddLineBreaksBetweenMessages(GetData().Where(ExpiringLicense)) } };
 		}
 
 		private bool ExpiringLicense(WatchDog.WatchDogData data)

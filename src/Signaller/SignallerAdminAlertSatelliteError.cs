@@ -28,15 +28,15 @@ namespace CALBEREL.Atlas.Signaller
 			if (_signalOncePerDay.SignalledToday() && !HasDataChanges)
 				return;
 
-			EMailServices.SendEMail("AdminAlertSatelliteError", Message());
-			LoggingServices.Instance.LOG_ERROR((ATLogEventType)(int)EMailJobChecker.JobValidityCheckResult.LogAndMailType, "SignallerAdminAlertSatelliteError.Signal", GetConcatenedMessages());
+			EMailServices.SendEMail(EMailServices.TemplateAdminAlertSatelliteError, GetPlaceHolderDictionary());
+			LoggingServices.Instance.LOG_ERROR((ATLogEventType)EMailJobChecker.JobValidityCheckResult.LogAndMailType, "SignallerAdminAlertSatelliteError.Signal", GetConcatenedMessages());
 			LoggingServices.WriteToChangeLog(LoggingServices.ChangeLogActions.SatelliteError, ResX.Ids_LogChangeLogSatelliteError);
 			_signalOncePerDay.Signalled();
 		}
 
-		private Dictionary<string, string> Message()
+		private Dictionary<string, string> GetPlaceHolderDictionary()
 		{
-			return new Dictionary<string, string> { { "[XP_SATELLITE_ERRORS]", GetMessage(GetData().Where(SatelliteErrors)) } };
+			return new Dictionary<string, string> { { AdminAlertMailConfigKeys.SatelliteErrors, GetMessage(GetData().Where(SatelliteErrors)) } };
 		}
 
 		private string GetMessage(IEnumerable<WatchDog.WatchDogData> a_watchDogData)

@@ -23,21 +23,20 @@ namespace CALBEREL.Atlas.Signaller
 			if (_signalOncePerDay.SignalledToday())
 				return;
 
-			EMailServices.SendEMail("AdminAlertMailConfig", GetPlaceHolderDictionary());
-			LoggingServices.Instance.LOG_ERROR((ATLogEventType)(int)EMailJobChecker.JobValidityCheckResult.LogAndMailType, "SignallerAdminAlert.Signal", GetConcatenedMessages());
+			EMailServices.SendEMail(EMailServices.AdminAlertMailConfig, GetPlaceHolderDictionary());
+			LoggingServices.Instance.LOG_ERROR((ATLogEventType)EMailJobChecker.JobValidityCheckResult.LogAndMailType, "SignallerAdminAlert.Signal", GetConcatenedMessages());
 			LoggingServices.WriteToChangeLog(LoggingServices.ChangeLogActions.ChangeSafeMode, ResX.Ids_LogChangeLogUnscheduledCleanUp);
 			_signalOncePerDay.Signalled();
 		}
 
 		private Dictionary<string, string> GetPlaceHolderDictionary()
 		{
-			Dictionary<string, string> dict = new Dictionary<string, string>
+			return new Dictionary<string, string>
 			{
-				{ "[XP_HD_SIZE]", GetMessage("[XP_HD_SIZE]") },
-				{ "[XP_DB_SIZE]", GetMessage("[XP_DB_SIZE]") }
+				{ AdminAlertMailConfigKeys.HdSize, GetMessage(AdminAlertMailConfigKeys.HdSize) },
+				{ AdminAlertMailConfigKeys.DbSize, GetMessage(AdminAlertMailConfigKeys.DbSize) }
 
 			};
-			return dict;
 		}
 
 		private string GetMessage(string key)

@@ -17,18 +17,17 @@ namespace CALBEREL.Atlas.Signaller
 
 		public override void Signal()
 		{
-			EMailServices.SendEMail("AdminAlertSqlServerConnection", GetPlaceHolderDictionary());
-			LoggingServices.Instance.LOG_ERROR((ATLogEventType)(int)EMailJobChecker.JobValidityCheckResult.LogAndMailType, "SignallerAdminAlertSqlServerConnection.Signal", GetData().First()?.ShortMessage);
+			EMailServices.SendEMail(EMailServices.TemplateAdminAlertSqlServerConnection, GetPlaceHolderDictionary());
+			LoggingServices.Instance.LOG_ERROR((ATLogEventType)EMailJobChecker.JobValidityCheckResult.LogAndMailType, "SignallerAdminAlertSqlServerConnection.Signal", GetData().First()?.ShortMessage);
 		}
 
 		private Dictionary<string, string> GetPlaceHolderDictionary()
 		{
-			Dictionary<string, string> dict = new Dictionary<string, string>
+			return new Dictionary<string, string>
 				{
-					{ "[XP_DB_INFO]", GetData().First()?.Message }
+					{ AdminAlertMailConfigKeys.DbInfoText, GetData().First()?.Message }
 
 				};
-			return dict;
 		}
 	}
 }

@@ -23,8 +23,8 @@ namespace CALBEREL.Atlas.Signaller
 			if (_signalOncePerDay.SignalledToday())
 				return;
 
-			EMailServices.SendEMail("AdminAlertDbVirtualLines", GetPlaceHolderDictionary());
-			LoggingServices.Instance.LOG_ERROR((ATLogEventType)(int)EMailJobChecker.JobValidityCheckResult.LogAndMailType, "SignallerAdminAlertSqlServerVirtualLogFiles.Signal", GetConcatenedMessages());
+			EMailServices.SendEMail(EMailServices.TemplateAdminAlertDbVirtualLines, GetPlaceHolderDictionary());
+			LoggingServices.Instance.LOG_ERROR((ATLogEventType)EMailJobChecker.JobValidityCheckResult.LogAndMailType, "SignallerAdminAlertSqlServerVirtualLogFiles.Signal", GetConcatenedMessages());
 			LoggingServices.WriteToChangeLog(LoggingServices.ChangeLogActions.SqlServerVirtualLogFiles, ResX.Ids_LogChangeLogSqlServerVirtualLogFilesCount);
 
 			_signalOncePerDay.Signalled();
@@ -32,16 +32,15 @@ namespace CALBEREL.Atlas.Signaller
 
 		private Dictionary<string, string> GetPlaceHolderDictionary()
 		{
-			Dictionary<string, string> dict = new Dictionary<string, string>
+			return new Dictionary<string, string>
 			{
-				{ "[XP_DB_VLF]", GetMessage() }
+				{ AdminAlertMailConfigKeys.DbVirtualLogFiles, GetMessage() }
 			};
-			return dict;
 		}
 
 		private string GetMessage()
 		{
-			IEnumerable<WatchDog.WatchDogData> allData = GetData().Where((data) => data.XmlMailConfigKey == "[XP_DB_VLF]");
+			IEnumerable<WatchDog.WatchDogData> allData = GetData().Where((data) => data.XmlMailConfigKey == AdminAlertMailConfigKeys.DbVirtualLogFiles);
 			string message = string.Empty;
 
 			allData.ForEach(
