@@ -77,9 +77,9 @@ namespace CALBEREL.Atlas
 					{
 						string language = GetUserLanguage(admin.ObjectGuid);
 
-						MailTemplateLoader enterSafeModeAdminAlertLoader = new MailTemplateLoader(templateFileName);
-						enterSafeModeAdminAlertLoader.Reload();
-						MailTemplate mailTemplate = enterSafeModeAdminAlertLoader.GetTemplate(language);
+						MailTemplateLoader mailTemplateLoader = new MailTemplateLoader(templateFileName);
+						mailTemplateLoader.Reload();
+						MailTemplate mailTemplate = mailTemplateLoader.GetTemplate(language);
 						if (mailTemplate == null)
 						{
 							LogErrorMsg($"AdminAlert EMail can not be send to '{admin.EMail}', because the mailtemplate was not found.", placeHolder);
@@ -203,7 +203,7 @@ namespace CALBEREL.Atlas
 		/// </summary>
 		private static IMessageStoreMailSender GetMailSender()
 		{
-			return ATLoaderServices.GetObject("MessageStore", "MessageStoreMailSender") as IMessageStoreMailSender;
+			return ATLoaderServices.GetObject(MessageStoreModuleInfo.ModuleIdMessageStore, MessageStoreModuleInfo.ObjectNameMailSender) as IMessageStoreMailSender;
 		}
 		#endregion
 	}

@@ -6,10 +6,10 @@ namespace CALBEREL.Atlas
 {
 	internal static class ExtensionsList
 	{
-		public static long? GetRequiredMegaBytesFromAllClients(this List<ATHealthResource> requriredResources, ATHealthResourceKind kind, string resourceName)
+		public static long? GetRequiredMegaBytesFromAllClients(this List<ATHealthResource> requiredResources, ATHealthResourceKind kind, string resourceName)
 		{
 			long? requiredMegaBytes = null; 
-			var resourcesGrouped = requriredResources.Where(resource => resource.ResourceKind == kind).GroupBy(resouce => resouce.Name);
+			var resourcesGrouped = requiredResources.Where(resource => resource.ResourceKind == kind).GroupBy(resource => resource.Name);
 
 			resourcesGrouped.Where(x => x.Key == resourceName).First(g => g.Key == resourceName).ForEach(resource =>
 			{

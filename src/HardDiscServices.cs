@@ -17,23 +17,23 @@ namespace CALBEREL.Atlas
 
 		public bool IsRequiredHardDiscSizeExceeded(DriveInfo driveInfo)
 		{
-			return IsRequiredHardDiscSiczeExceeded(driveInfo, availableMb => availableMb);
+			return IsRequiredHardDiscSizeExceeded(driveInfo, availableMb => availableMb);
 		}
 
 		public bool IsRequiredHardDiscSizeExceeded(DriveInfo driveInfo, long requiredMb)
 		{
-			return IsRequiredHardDiscSiczeExceeded(driveInfo, availableMb => availableMb - requiredMb);
+			return IsRequiredHardDiscSizeExceeded(driveInfo, availableMb => availableMb - requiredMb);
 		}
 
-		private bool IsRequiredHardDiscSiczeExceeded(DriveInfo driveInfo, Func<double, double> modifyAvailableMb)
+		private bool IsRequiredHardDiscSizeExceeded(DriveInfo driveInfo, Func<double, double> modifyAvailableMb)
 		{
 
 			double availableMegabytes = ResourceServices.BytesToMegabytes(driveInfo.AvailableFreeSpace);
 			availableMegabytes = modifyAvailableMb(availableMegabytes);
 
 			double onePercentInMb = GetOnePercentInMb(driveInfo.TotalSize);
-			double precentFree = availableMegabytes / onePercentInMb;
-			return precentFree < GetPercentRequiredHardDiscSize();
+			double percentFree = availableMegabytes / onePercentInMb;
+			return percentFree < GetPercentRequiredHardDiscSize();
 		}
 
 		private double GetOnePercentInMb(long totalSizeInBytes)

@@ -218,23 +218,23 @@ namespace CALBEREL.Atlas
             }
         }
 
-        private bool ExistsRequiredRessource(List<ATHealthResource> requiredResources, ATHealthResourceKind resourceKind)
+        private bool ExistsRequiredResource(List<ATHealthResource> requiredResources, ATHealthResourceKind resourceKind)
         {
-            return requiredResources.Any(resouce => resouce.ResourceKind == resourceKind && resouce.SizeInMb.HasValue && resouce.SizeInMb.Value > 0);
+            return requiredResources.Any(resource => resource.ResourceKind == resourceKind && resource.SizeInMb.HasValue && resource.SizeInMb.Value > 0);
         }
 
         private List<string> GetAllResourceNames(List<ATHealthResource> requiredResources, ATHealthResourceKind kind)
         {
             List<string> resourceNames = new List<string>();
 
-            requiredResources.Where(resource => resource.ResourceKind == kind).GroupBy(resouce => resouce.Name).ForEach(x => resourceNames.Add(x.Key));
+            requiredResources.Where(resource => resource.ResourceKind == kind).GroupBy(resource => resource.Name).ForEach(x => resourceNames.Add(x.Key));
 
             return resourceNames;
         }
 
         private class ResourceInformation
         {
-            public ATHealthResourceKind ResouceKind { get; private set; }
+            public ATHealthResourceKind ResourceKind { get; private set; }
 
             private readonly string _resourceName;
             private readonly long _requiredMb;
@@ -242,9 +242,9 @@ namespace CALBEREL.Atlas
             private readonly long _alreadyUsedMb;
             private readonly IHardDiscServices _hardDiscServices;
 
-            public ResourceInformation(IHardDiscServices hardDiscServices, ATHealthResourceKind resouceKind, string resourceName, long requiredMb, long availableMb, long alreadyUsedMb)
+            public ResourceInformation(IHardDiscServices hardDiscServices, ATHealthResourceKind resourceKind, string resourceName, long requiredMb, long availableMb, long alreadyUsedMb)
             {
-                ResouceKind = resouceKind;
+                ResourceKind = resourceKind;
                 _resourceName = resourceName;
                 _requiredMb = requiredMb;
                 _availableMb = availableMb;
@@ -254,14 +254,12 @@ namespace CALBEREL.Atlas
 
             public bool IsUnscheduledCleanUpRequired()
             {
-                if (ResouceKind == ATHealthResourceKind.HardDisc)
+                if (ResourceKind == ATHealthResourceKind.HardDisc)
                 {
                     DriveInfo driveInfo = new DriveInfo(_resourceName);
-                    bool sizeExceeded = _hardDiscServices.IsRequiredHardDiscSizeExceeded(driveInfo, _requiredMb);
-                    return sizeExceeded;
+                    return _hardDiscServices.IsRequiredHardDiscSizeExceeded(driveInfo, _requiredMb);
                 }
-                const int DATABASE_SERVER_EXPRESS_RESERVE_MEMORY = 512;
-                bool expressServerEnoughAvailableMemory = SqlServerServices.HasExpressServerEnoughAvailableMemory(_requiredMb, DATABASE_SERVER_EXPRESS_RESERVE_MEMORY);
+                bool expressServerEnoughAvailableMemory = SqlServerServices.HasExpressServerEnoughAvailableMemory(_requiredMb, SqlServerServices.ExpressServerMinRequiredFreeMb);
                 return !expressServerEnoughAvailableMemory;
             }
 
@@ -270,12 +268,12 @@ namespace CALBEREL.Atlas
                 get
                 {
                     string message = string.Empty;
-                    if (ResouceKind == ATHealthResourceKind.HardDisc)
+                    if (ResourceKind == ATHealthResourceKind.HardDisc)
                     {
                         DriveInfo driveInfo = new DriveInfo(_resourceName);
-                        long totalSizeInBytes = (long)ResourceServices.MegabytesToBytes(_hardDiscServices.GetMinRequiredMegaBytes(driveInfo.TotalSize));
-                        long requiredMb = (long)ResourceServices.MegabytesToBytes(_requiredMb);
-                        message = ResX.Ids_LogWatchdogHardDiscSizeWillBeReached(ResourceServices.ToSize(totalSizeInBytes), _hardDiscServices.GetPercentRequiredHardDiscSize(), _resourceName, requiredMb, ResourceServices.ToSize(driveInfo.TotalSize), ResourceServices.ToSize(driveInfo.AvailableFreeSpace));
+                        long minRequiredFreeBytes = (long)ResourceServices.MegabytesToBytes(_hardDiscServices.GetMinRequiredMegaBytes(driveInfo.TotalSize));
+                        long requiredBytes = (long)ResourceServices.MegabytesToBytes(_requiredMb);
+                        message = ResX.Ids_LogWatchdogHardDiscSizeWillBeReached(ResourceServices.ToSize(minRequiredFreeBytes), _hardDiscServices.GetPercentRequiredHardDiscSize(), _resourceName, requiredBytes, ResourceServices.ToSize(driveInfo.TotalSize), ResourceServices.ToSize(driveInfo.AvailableFreeSpace));
                         return message;
                     }
                     message = ResX.Ids_LogWatchdogDbSizeWillBeReached(_resourceName, _alreadyUsedMb, _requiredMb);
@@ -288,17 +286,17 @@ namespace CALBEREL.Atlas
         {
             Dictionary<string, string> adminAlertMailConfigKeyToMessage = new Dictionary<string, string>
             {
-                { "[XP_DB_SIZE]", string.Empty },
-                { "[XP_HD_SIZE]", string.Empty }
+                { AdminAlertMailConfigKeys.DbSize, string.Empty },
+                { AdminAlertMailConfigKeys.HdSize, string.Empty }
             };
 
-            infos.GroupBy(info => info.ResouceKind).ForEach(grouping =>
+            infos.GroupBy(info => info.ResourceKind).ForEach(grouping =>
             {
                 if (grouping.Any(info => info.IsUnscheduledCleanUpRequired()))
                 {
                     grouping.ForEach(resourceInfo =>
                     {
-                        string configKey = grouping.Key == ATHealthResourceKind.Database ? "[XP_DB_SIZE]" : "[XP_HD_SIZE]";
+                        string configKey = grouping.Key == ATHealthResourceKind.Database ? AdminAlertMailConfigKeys.DbSize : AdminAlertMailConfigKeys.HdSize;
                         string currentMessage = "";
                         if (adminAlertMailConfigKeyToMessage.TryGetValue(configKey, out currentMessage))
                         {
@@ -309,20 +307,20 @@ namespace CALBEREL.Atlas
             });
 
             string val = "";
-            if (adminAlertMailConfigKeyToMessage.TryGetValue("[XP_DB_SIZE]", out val))
+            if (adminAlertMailConfigKeyToMessage.TryGetValue(AdminAlertMailConfigKeys.DbSize, out val))
             {
                 if (string.IsNullOrEmpty(val))
                 {
-                    adminAlertMailConfigKeyToMessage["[XP_DB_SIZE]"] = ResX.Ids_LogWatchdogNoProblems;
+                    adminAlertMailConfigKeyToMessage[AdminAlertMailConfigKeys.DbSize] = ResX.Ids_LogWatchdogNoProblems;
                 }
             }
 
             val = "";
-            if (adminAlertMailConfigKeyToMessage.TryGetValue("[XP_HD_SIZE]", out val))
+            if (adminAlertMailConfigKeyToMessage.TryGetValue(AdminAlertMailConfigKeys.HdSize, out val))
             {
                 if (string.IsNullOrEmpty(val))
                 {
-                    adminAlertMailConfigKeyToMessage["[XP_HD_SIZE]"] = ResX.Ids_LogWatchdogNoProblems;
+                    adminAlertMailConfigKeyToMessage[AdminAlertMailConfigKeys.HdSize] = ResX.Ids_LogWatchdogNoProblems;
                 }
             }
 

@@ -76,23 +76,23 @@ namespace CALBEREL.Atlas
             try
             {
                 m_healthPendingDatabaseCalls =
-                    new PerformanceCounter("XPhone Server Health", "Pending data base calls", false);
+                    new PerformanceCounter(HealthPerformanceCounterSetup.PerfCounter.Category, HealthPerformanceCounterSetup.PerfCounter.PendingDataBaseCalls, false);
 
-                m_healthTotalProcessorTime = new PerformanceCounter("XPhone Server Health",
-                    "Total Processor time (%)", false);
-                m_healthTotalProcessorBase = new PerformanceCounter("XPhone Server Health",
-                    "Total Processor time (%)_BASE", false);
+                m_healthTotalProcessorTime = new PerformanceCounter(HealthPerformanceCounterSetup.PerfCounter.Category,
+                    HealthPerformanceCounterSetup.PerfCounter.TotalProcessorTimePercent, false);
+                m_healthTotalProcessorBase = new PerformanceCounter(HealthPerformanceCounterSetup.PerfCounter.Category,
+                    HealthPerformanceCounterSetup.PerfCounter.TotalProcessorTimePercent + HealthPerformanceCounterSetup.PerfCounter.BaseCounterSuffix, false);
 
-                m_healthTotalProcessor10 = new PerformanceCounter("XPhone Server Health",
-                    "Running 10 s AVG Total Processor time (%) per 10 s", false);
-                m_healthTotalProcessor10Base = new PerformanceCounter("XPhone Server Health",
-                    "Running 10 s AVG Total Processor time (%) per 10 s_BASE", false);
+                m_healthTotalProcessor10 = new PerformanceCounter(HealthPerformanceCounterSetup.PerfCounter.Category,
+                    HealthPerformanceCounterSetup.PerfCounter.TotalProcessorTimePercent10, false);
+                m_healthTotalProcessor10Base = new PerformanceCounter(HealthPerformanceCounterSetup.PerfCounter.Category,
+                    HealthPerformanceCounterSetup.PerfCounter.TotalProcessorTimePercent10 + HealthPerformanceCounterSetup.PerfCounter.BaseCounterSuffix, false);
 
                 m_healthPendingTotalWcfCalls =
-                    new PerformanceCounter("XPhone Server Health", "Total pending wcf calls", false);
+                    new PerformanceCounter(HealthPerformanceCounterSetup.PerfCounter.Category, HealthPerformanceCounterSetup.PerfCounter.PendingTotalWcfCalls, false);
 
                 m_healthPendingLongRunningWcfCalls =
-                    new PerformanceCounter("XPhone Server Health", "Pending long running wcf calls", false);
+                    new PerformanceCounter(HealthPerformanceCounterSetup.PerfCounter.Category, HealthPerformanceCounterSetup.PerfCounter.PendingLongRunningWcfCalls, false);
 
 
                 string processorCounter = ATPerfHelpers.TranslatePerfObject("Processor");
@@ -156,7 +156,7 @@ namespace CALBEREL.Atlas
             double deltaMsec = GetDeltaMsec(now);
             if (IsEnoughTimePassedToUpdateCpuTimeData(deltaMsec))
             {
-                CalculateProcessTime(deltaMsec, now);
+                CalculateProcessorTime(deltaMsec, now);
             }
         }
 
@@ -187,7 +187,7 @@ namespace CALBEREL.Atlas
             }
             catch (Exception ex)
             {
-                ((IATLog)LoggingServices.Instance).ERROR(ex);
+                LoggingServices.Instance.ERROR(ex);
             }
         }
 
@@ -201,7 +201,7 @@ namespace CALBEREL.Atlas
             return a_deltaMsec >= 200; // minimum 200 ms
         }
 
-        private void CalculateProcessTime(double a_deltaMsec, DateTime a_now)
+        private void CalculateProcessorTime(double a_deltaMsec, DateTime a_now)
         {
             try
             {
@@ -209,20 +209,20 @@ namespace CALBEREL.Atlas
                 Interlocked.Exchange(ref m_totalProcessorTimeValue,
                     CounterSample.Calculate(m_totalProcessorTimeLastSample, currentSample));
 
-                double tmp;
+                double newTotalProcessorTime10Value;
                 if (a_deltaMsec > m_totalProcessorTime10Horizont)
                 {
-                    tmp = m_totalProcessorTimeValue;
+                    newTotalProcessorTime10Value = m_totalProcessorTimeValue;
                 }
                 else
                 {
-                    tmp =
+                    newTotalProcessorTime10Value =
                         m_totalProcessorTime10Value *
                         (m_totalProcessorTime10Horizont - a_deltaMsec) / m_totalProcessorTime10Horizont;
-                    tmp += m_totalProcessorTimeValue * a_deltaMsec / m_totalProcessorTime10Horizont;
+                    newTotalProcessorTime10Value += m_totalProcessorTimeValue * a_deltaMsec / m_totalProcessorTime10Horizont;
                 }
 
-                Interlocked.Exchange(ref m_totalProcessorTime10Value, tmp);
+                Interlocked.Exchange(ref m_totalProcessorTime10Value, newTotalProcessorTime10Value);
 
                 m_healthTotalProcessorTime.RawValue = (Int64)(1000 * m_totalProcessorTimeValue);
                 m_healthTotalProcessor10.RawValue = (Int64)(1000 * m_totalProcessorTime10Value);
@@ -233,7 +233,7 @@ namespace CALBEREL.Atlas
             }
             catch (Exception ex)
             {
-                ((IATLog)LoggingServices.Instance).ERROR(ex);
+                LoggingServices.Instance.ERROR(ex);
             }
         }
 

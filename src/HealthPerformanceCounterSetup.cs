@@ -8,26 +8,26 @@ namespace CALBEREL.Atlas
         {
             CounterCreationDataCollection coll = new CounterCreationDataCollection();
             coll.Add(
-                new CounterCreationData("Pending data base calls", "Count of currently pending data base calls.",
-                    PerformanceCounterType.NumberOfItems32));
+                new CounterCreationData(PerfCounter.PendingDataBaseCalls, PerfCounter.PendingDataBaseCallsHelp,
+                    PerfCounter.PendingDataBaseCallsType));
             coll.Add(
-                new CounterCreationData("Total Processor time (%)", "Total Processor time (%)",
-                    PerformanceCounterType.RawFraction));
-            coll.Add(new CounterCreationData("Total Processor time (%)_BASE", "", PerformanceCounterType.RawBase));
+                new CounterCreationData(PerfCounter.TotalProcessorTimePercent, PerfCounter.TotalProcessorTimeHelp,
+                    PerfCounter.TotalProcessorTimeType));
+            coll.Add(new CounterCreationData(PerfCounter.TotalProcessorTimePercent + PerfCounter.BaseCounterSuffix, "", PerformanceCounterType.RawBase));
             coll.Add(
-                new CounterCreationData("Running 10 s AVG Total Processor time (%) per 10 s",
-                    "Running 10 s average Total Processor time (%)", PerformanceCounterType.RawFraction));
-            coll.Add(new CounterCreationData("Running 10 s AVG Total Processor time (%) per 10 s_BASE", "",
+                new CounterCreationData(PerfCounter.TotalProcessorTimePercent10,
+                    PerfCounter.TotalProcessorTimePercent10Help, PerfCounter.TotalProcessorTimePercent10Type));
+            coll.Add(new CounterCreationData(PerfCounter.TotalProcessorTimePercent10 + PerfCounter.BaseCounterSuffix, "",
                 PerformanceCounterType.RawBase));
 
             coll.Add(
-                new CounterCreationData("Total pending wcf calls", "Count of currently total pending wcf calls.",
-                    PerformanceCounterType.NumberOfItems32));
+                new CounterCreationData(PerfCounter.PendingTotalWcfCalls, PerfCounter.PendingTotalWcfCallsHelp,
+                    PerfCounter.PendingTotalWcfCallsType));
 
 
-            coll.Add(new CounterCreationData("Pending long running wcf calls",
-                "Count of currently pending long running wcf calls.",
-                PerformanceCounterType.NumberOfItems32));
+            coll.Add(new CounterCreationData(PerfCounter.PendingLongRunningWcfCalls,
+                PerfCounter.PendingLongRunningWcfCallsHelp,
+                PerfCounter.PendingLongRunningWcfCallsType));
 
             return coll;
         }

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 
 namespace CALBEREL.Atlas
 {
-	using OCHASH				= Hashtable;                          //%HASH
 
 //======================================================================
 // Config classes for the IDi2Data

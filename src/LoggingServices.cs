@@ -37,7 +37,7 @@ namespace CALBEREL.Atlas
         #region Static Attributes
 
         private static readonly string LogModule;
-        private static readonly string MLogCategory;
+        private static readonly string LogCategory;
 
         private static readonly object Sync = 1;
         private static IATLoggingEx _log = null;
@@ -50,8 +50,8 @@ namespace CALBEREL.Atlas
 
         static LoggingServices()
         {
-            LogModule    = "Atlas";
-            MLogCategory = "Atlas.LogCategory.Watchdog";
+            LogModule   = "Atlas";
+            LogCategory = "Atlas.LogCategory.Watchdog";
         }
 
         #endregion
@@ -72,7 +72,7 @@ namespace CALBEREL.Atlas
                     {
                         if (_log == null)
                         {
-                            _log = new ATLoggingEx(LogModule, MLogCategory);
+                            _log = new ATLoggingEx(LogModule, LogCategory);
                         }
                     }
                 }
@@ -269,9 +269,7 @@ namespace CALBEREL.Atlas
         /// <returns></returns>
         private static string GetActionId(ChangeLogActions action)
         {
-            string result = Enum.GetName(action.GetType(), action);
-
-            return result;
+            return Enum.GetName(action.GetType(), action);
         }
 
         /// <summary>
@@ -323,8 +321,7 @@ namespace CALBEREL.Atlas
             {
                 Object obj = ATLoaderServices.GetObject(ATLoaderServices.ModuleIdAtlas, ATLoaderServices.ObjectNameUserManager);
 
-                IATUserManager mgr = obj as IATUserManager;
-                return mgr;
+                return obj as IATUserManager;
             }
             catch { }
 

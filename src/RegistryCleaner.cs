@@ -86,7 +86,7 @@ namespace CALBEREL.Atlas
                 if (userManager != null)
                 {
                     IATRegistryDataAccess registry = new ATRegistryDataAccessMSSQL();
-                    List<string> users = new List<string>();
+                    List<string> orphanedUserGuids = new List<string>();
 
                     using (var dr = registry.GetAllUserGUIDs())
                     {
@@ -98,7 +98,7 @@ namespace CALBEREL.Atlas
                                 if (userManager.UserExists(new ATGuid(userGuid), ATUserIncludeFlag.STANDARD, false,
                                     ATUserIncludeFlag.NOCACHE) == false)
                                 {
-                                    users.Add(userGuid);
+                                    orphanedUserGuids.Add(userGuid);
                                 }
                             }
                         }
@@ -106,7 +106,7 @@ namespace CALBEREL.Atlas
 
                     if (m_isStarted)
                     {
-                        registry.DeleteUsers(users);
+                        registry.DeleteUsers(orphanedUserGuids);
                     }
                 }
             }

@@ -61,7 +61,7 @@ namespace CALBEREL.Atlas
         {
             SqlCommand command = null;
             SqlDataAdapter adapter = null;
-            var dataSet = new DataTable();
+            var dataTable = new DataTable();
 
             try
             {
@@ -69,10 +69,10 @@ namespace CALBEREL.Atlas
                 command = new SqlCommand("SELECT SERVERPROPERTY ('Edition') AS Edition " +
                                          ",SERVERPROPERTY ('EditionID') AS EditionID, SERVERPROPERTY('MachineName') as MachineName", connection);
                 adapter = new SqlDataAdapter(command);
-                adapter.Fill(dataSet);
-                var result = new SqlServerProperties(dataSet.Rows[0]["Edition"].ToString(),
-                                                      dataSet.Rows[0]["EditionID"].ToString(),
-                                                      dataSet.Rows[0]["MachineName"].ToString());
+                adapter.Fill(dataTable);
+                var result = new SqlServerProperties(dataTable.Rows[0]["Edition"].ToString(),
+                                                      dataTable.Rows[0]["EditionID"].ToString(),
+                                                      dataTable.Rows[0]["MachineName"].ToString());
                 return ATOperationResult<SqlServerProperties>.CreateSucceeded(result);
 
             }
@@ -236,10 +236,10 @@ namespace CALBEREL.Atlas
                         SqlParameter returnValue = dbCom.Parameters.Add("@ReturnVal", SqlDbType.Int);
                         returnValue.Direction = ParameterDirection.ReturnValue;
                         dbCom.ExecuteNonQuery();
-                        int resultOri = (int)returnValue.Value;
-                        if (resultOri != 0)
+                        int returnCode = (int)returnValue.Value;
+                        if (returnCode != 0)
                         {
-                            LoggingServices.Instance.LOG_ERROR(ATLogEventType.DBACCESS, "SqlServerServices.ReorganizeIndex", ResX.Ids_IndexReorganizationErrorObj(databaseName, resultOri));
+                            LoggingServices.Instance.LOG_ERROR(ATLogEventType.DBACCESS, "SqlServerServices.ReorganizeIndex", ResX.Ids_IndexReorganizationErrorObj(databaseName, returnCode));
                         }
                         return; /******* OK, finished *******/
                     }
