@@ -463,13 +463,12 @@ namespace CALBEREL.Atlas.Grpc
         {
             if (string.IsNullOrWhiteSpace(a_outputFilename)) return null;
 
-            string sLocalAppDataDir = GetDefaultTraceDirectory(true);
-            if (sLocalAppDataDir == null) return null;
+            string sTraceDir = GetDefaultTraceDirectory(true);
+            if (sTraceDir == null) return null;
 
             try
             {
-                string sFullpath = Path.Combine(sLocalAppDataDir, a_outputFilename);
-                return sFullpath;
+                return Path.Combine(sTraceDir, a_outputFilename);
             }
             catch
             {
@@ -515,8 +514,7 @@ namespace CALBEREL.Atlas.Grpc
         protected static string GetDefaultTraceDirectory(bool a_createIfNecessary)
         {
             // as app_data specific
-            string sSpecFolder = GetUserLocalDirectory(TraceOutputDir, a_createIfNecessary);
-            return sSpecFolder;
+            return GetUserLocalDirectory(TraceOutputDir, a_createIfNecessary);
         }
 
 
@@ -530,7 +528,7 @@ namespace CALBEREL.Atlas.Grpc
                 string sExistingDir = a_dir;
                 if (System.IO.Directory.Exists(sExistingDir)) return true;
                 
-                DirectoryInfo info = System.IO.Directory.CreateDirectory(sExistingDir);
+                System.IO.Directory.CreateDirectory(sExistingDir);
                 return true;
             }
             catch (Exception ex)

@@ -264,12 +264,12 @@ namespace CALBEREL.Atlas.Grpc
             sb.AppendLine(sLine);
         }
 
-        protected static bool getAttribute(XPathNavigator xNode, string s_attr, out bool bValue)
+        protected static bool getAttribute(XPathNavigator xNode, string a_attr, out bool bValue)
         {
-            return getAttribute(xNode, s_attr, false, out bValue);
+            return getAttribute(xNode, a_attr, false, out bValue);
         }
 
-        protected static bool getAttribute(XPathNavigator xNode, string s_attr, bool bDefault, out bool bValue)
+        protected static bool getAttribute(XPathNavigator xNode, string a_attr, bool bDefault, out bool bValue)
         {
             bValue = bDefault;
 
@@ -277,7 +277,7 @@ namespace CALBEREL.Atlas.Grpc
             string sValue = null;
 
             // read attribute as string
-            bSuccess = getAttribute(xNode, s_attr, out sValue);
+            bSuccess = getAttribute(xNode, a_attr, out sValue);
             if (!bSuccess) return false;
                 
 			// try to convert string to boolean value
@@ -290,12 +290,12 @@ namespace CALBEREL.Atlas.Grpc
             return bSuccess;
         }
 
-        protected static bool getAttribute(XPathNavigator xNode, string s_attr, out int nValue)
+        protected static bool getAttribute(XPathNavigator xNode, string a_attr, out int nValue)
         {
-            return getAttribute(xNode, s_attr, 0, out nValue);
+            return getAttribute(xNode, a_attr, 0, out nValue);
         }
 
-        protected static bool getAttribute(XPathNavigator xNode, string s_attr, int nDefault, out int nValue)
+        protected static bool getAttribute(XPathNavigator xNode, string a_attr, int nDefault, out int nValue)
         {
             nValue = nDefault;
 
@@ -303,7 +303,7 @@ namespace CALBEREL.Atlas.Grpc
             string sValue = null;
 
             // read attribute as string
-            bSuccess = getAttribute(xNode, s_attr, out sValue);
+            bSuccess = getAttribute(xNode, a_attr, out sValue);
 			if (!bSuccess) return false;
                 
 			// try to convert string to numeric value
@@ -438,28 +438,28 @@ namespace CALBEREL.Atlas.Grpc
             return 0 == string.Compare(sValue, "false", true) || 0 == string.Compare(sValue, "no", true);
 		}
 
-		protected static bool toNumber(string sparse, int nDefault, out int nNumber)
+		protected static bool toNumber(string sToParse, int nDefault, out int nNumber)
         {
             nNumber = nDefault;
-            if (sparse == null) return false;
+            if (sToParse == null) return false;
 
-            int nTemp = 0;
-            string sToProcess = sparse;
-            if (sparse.Length>2 && sparse.StartsWith("0x", StringComparison.CurrentCultureIgnoreCase))
+            int nParsed = 0;
+            string sToProcess = sToParse;
+            if (sToParse.Length>2 && sToParse.StartsWith("0x", StringComparison.CurrentCultureIgnoreCase))
             {
                 // remove prefix "0x" and process as hexa
-                sToProcess = sparse.Substring(2);
-                if (int.TryParse(sToProcess, System.Globalization.NumberStyles.HexNumber, null, out nTemp))
+                sToProcess = sToParse.Substring(2);
+                if (int.TryParse(sToProcess, System.Globalization.NumberStyles.HexNumber, null, out nParsed))
                 {
-                    nNumber = nTemp;
+                    nNumber = nParsed;
                     return true;
                 }
             }
 
             // default parsing
-            if (int.TryParse(sToProcess, out nTemp))
+            if (int.TryParse(sToProcess, out nParsed))
             {
-                nNumber = nTemp;
+                nNumber = nParsed;
                 return true;
             }
 
@@ -518,14 +518,14 @@ namespace CALBEREL.Atlas.Grpc
 
         protected static string getInstallDirRegistryValue(out string sError)
         {
-            string sTemp = getInstallDirRegistryValue(RegistryView.Registry64, out sError);
-            if (!string.IsNullOrEmpty(sTemp))
+            string sInstallDir = getInstallDirRegistryValue(RegistryView.Registry64, out sError);
+            if (!string.IsNullOrEmpty(sInstallDir))
             {
-                return sTemp;
+                return sInstallDir;
             }
-            sTemp = getInstallDirRegistryValue(RegistryView.Registry32, out sError);
+            sInstallDir = getInstallDirRegistryValue(RegistryView.Registry32, out sError);
 
-            return sTemp;
+            return sInstallDir;
         }
 
 
