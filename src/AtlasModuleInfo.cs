@@ -1,7 +1,6 @@
 using CALBEREL.Atlas.Container;
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;

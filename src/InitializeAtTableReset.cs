@@ -1,5 +1,4 @@
 using CALBEREL.AtlasEntity;
-using System.Collections;
 using System.DirectoryServices;
 using System.Diagnostics.CodeAnalysis;
 using System.Data.SqlClient;
